@@ -55,6 +55,12 @@ namespace IxnoDor
 		
 		#region Object Methods
 
+		// PLACEHOLDER: the real constructor replaces this one.
+		public Aperture(Wall myWall, ApertureType type, float x, float y, Graphics g)
+		{
+			throw new NotImplementedException();
+		}
+
 		/// <summary>
 		/// Must run before drawMe or showDetail, because it sets the anchor, bearings, limits and
 		/// winding they rely on.

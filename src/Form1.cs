@@ -17,12 +17,6 @@ using IxnoDor.localhost;
 
 namespace IxnoDor
 {
-	class NativeMethod
-	{
-		[DllImport("user32.dll")]
-		public static extern void HideCaret(IntPtr hwnd);
-	}
-
 	public class frmMain : System.Windows.Forms.Form
 	{
 		private const string localTestWebserver = "http://localhost/ixnodorws/ixnodor.asmx";
@@ -152,6 +146,16 @@ namespace IxnoDor
 		private System.Globalization.CultureInfo culture;
 		private string resourceFileName;
 		private ResourceManager rm;
+
+		public frmMain()
+		{
+			adjustCulture();
+			InitializeComponent();
+			walls = new Wall[100];
+			currentProfileCode = "LT";
+			currentProfileName = mnuUrban.Text;
+		}
+
 		protected void adjustCulture()
 		{
 			culture = CultureInfo.CurrentCulture;

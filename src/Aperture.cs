@@ -55,10 +55,39 @@ namespace IxnoDor
 		
 		#region Object Methods
 
-		// PLACEHOLDER: the real constructor replaces this one.
+		/// <summary>
+		/// A new opening or feed point centred on (x, y) along the wall, with the size the
+		/// aperture dialog gives its kind. The wall then runs setDrawingArea.
+		/// </summary>
 		public Aperture(Wall myWall, ApertureType type, float x, float y, Graphics g)
 		{
-			throw new NotImplementedException();
+			apertureType = type;
+			noTRV = type >= ApertureType.forwardNoTRV;
+
+			switch (type)
+			{
+				case ApertureType.door:
+					mmWidth = 800;
+					mmHeight = 2000;
+					break;
+				case ApertureType.patiodoor:
+				case ApertureType.arch:
+					mmWidth = 1800;
+					mmHeight = 2000;
+					break;
+				case ApertureType.window:
+					mmWidth = 1000;
+					mmHeight = 1200;
+					break;
+				default:
+					mmWidth = 120;
+					break;
+			}
+
+			// The click's distance along the wall from A, in mm, less half the width.
+			PointF a = myWall.getPointA();
+			double along = (x - a.X) * Math.Sin(myWall.getBearing() * Math.PI / 180) - (y - a.Y) * Math.Cos(myWall.getBearing() * Math.PI / 180);
+			mmOffset = Math.Max(0, Math.Round(along * 10 - mmWidth / 2));
 		}
 
 		/// <summary>

@@ -117,7 +117,7 @@ namespace IxnoDor
 		private System.Drawing.PointF lastMouseDownPoint;
 		private System.Drawing.PointF currentMousePoint;
 		private string currentActivity;
-		public int selectedWall;
+		public int selectedWall = -1;
 		private bool shiftKeyIsDown;
 		public bool roomIsClockwise;
 		public string currentRoomType;
@@ -1371,6 +1371,7 @@ namespace IxnoDor
 								walls[numberOfWalls-1].setWallType(_wt);
 								break;
 							case 27:
+								setRoomIsClockwise();
 								createWalls();
 								currentActivity = "apertures";
 								toolBar1.Visible=true;
@@ -1428,7 +1429,6 @@ namespace IxnoDor
 
 			if (numberOfWalls != 0)
 			{
-				setRoomIsClockwise();
 				doProfileSelection(_p);
 			}
 		}
@@ -3710,6 +3710,7 @@ namespace IxnoDor
 							}
 							else
 							{
+								setRoomIsClockwise();
 								createWalls();
 								currentActivity="apertures";
 								panel1.Refresh();
@@ -3724,7 +3725,6 @@ namespace IxnoDor
 								label1.Hide();
 								toolBar1.Visible = true;
 								panel1.Top = toolBar1.Height;
-								setRoomIsClockwise();
 							}
 						}
 						else

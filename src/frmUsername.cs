@@ -101,8 +101,7 @@ namespace IxnoDor
 			// The address remembered from the last log in.
 			txtUsername.Text = email;
 			// The view-only choice is offered in the Netherlands only.
-			rdbLogin.Visible = (culture.ToString() == "nl-NL");
-			rdbView.Visible = rdbLogin.Visible;
+			rdbLogin.Visible = rdbView.Visible = (culture.ToString() == "nl-NL");
 		}
 		#endregion
 

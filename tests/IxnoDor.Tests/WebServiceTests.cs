@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -84,6 +85,23 @@ public class WebServiceTests
 		}
 	}
 
+	// A 4 m x 3 m room drawn clockwise, at 70 °C flow: a feed point with TRV on the first wall,
+	// a door with a threshold kit on the third; saved as the program writes it.
+	static string SaveRoom()
+	{
+		string wall = "<Wall><x1>{0}</x1><y1>{1}</y1><x2>{2}</x2><y2>{3}</y2><measuredLength>{4}</measuredLength><measuredHeight>2400</measuredHeight>"
+			+ "<wallType>externalWall</wallType><Apertures>{5}</Apertures></Wall>";
+		string feed = "<Aperture><apertureType>forwardFeed</apertureType><apertureOffset>940</apertureOffset><apertureWidth>120</apertureWidth><apertureHeight>0</apertureHeight></Aperture>";
+		string door = "<Aperture><apertureType>door</apertureType><apertureOffset>1630</apertureOffset><apertureWidth>800</apertureWidth><apertureHeight>2000</apertureHeight>"
+			+ "<doorKit>True</doorKit><is15mm>True</is15mm><architraveKit>False</architraveKit></Aperture>";
+		string path = System.IO.Path.GetTempFileName();
+		System.IO.File.WriteAllText(path, "<Room><roomType>Lounge/Living</roomType><profile>LT</profile><temperature>70</temperature><insulation>1</insulation>"
+			+ "<floorLevel>0</floorLevel><GroundOption>0</GroundOption><opt_Temperature>0</opt_Temperature><outside_Temperature>-3</outside_Temperature>"
+			+ string.Format(wall, 142, 81, 542, 81, 4000, feed) + string.Format(wall, 542, 81, 542, 381, 3000, "")
+			+ string.Format(wall, 542, 381, 142, 381, 4000, door) + string.Format(wall, 142, 381, 142, 81, 3000, "") + "</Room>");
+		return path;
+	}
+
 	[Fact]
 	public void StartPassesTheVersionCheckAndWarnsWhenTheServiceIsDown()
 	{
@@ -127,6 +145,30 @@ public class WebServiceTests
 				"Registration not found|Registration not found for this username and password.\nTo register now, click 'Ok'.\nTo go back, click 'Cancel'.",
 				"Invalid password|Password must not be blank" }, boxes);
 		}
+	}
+
+	[Fact]
+	public void DutchLoginRegistersAnUnknownEmailAndRefusesAWrongPassword()
+	{
+		string email = "nieuw." + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.nl";
+		var boxes = new List<string>();
+		CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
+		System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL");
+		try
+		{
+			using (var main = Start())
+			{
+				Assert.True(Login(main, email, "geheim", boxes));
+				Assert.NotNull(Get(main, "currentSession"));
+				Assert.True(ws.checkCustomerID(email, "geheim") > 0);
+			}
+			using (var main = Start())
+			{
+				Assert.False(Login(main, email, "fout", boxes));
+				Assert.Equal(new[] { "Invalid Password|Invalid Password.\nTo Retreive your Password, Click OK to go to Ixnodor Website to Retreive your password" }, boxes);
+			}
+		}
+		finally { System.Threading.Thread.CurrentThread.CurrentCulture = was; }
 	}
 
 	[Fact]
@@ -219,5 +261,54 @@ public class WebServiceTests
 			Assert.Equal(new object[] { first.ToString(), second.ToString() }, offered);
 			Assert.Single(boxes);
 		}
+	}
+
+	[Fact]
+	public void HeatEstimateTakesTheWattsPerMetreOfTheFlowTemperature()
+	{
+		string room = SaveRoom();
+		using (var main = Start())
+		{
+			main.loadFile(room);
+			Assert.Contains("generated for profile LT: 1962W.", ((RichTextBox)Get(main, "statusBox")).Text);
+
+			// 65 °C lies between the service's 115 W/m at 60 °C and 150 W/m at 70 °C
+			Set(main, "flowTemperature", 65);
+			main.calculateHeat();
+			Assert.Contains("generated for profile LT: 1727W.", ((RichTextBox)Get(main, "statusBox")).Text);
+		}
+		System.IO.File.Delete(room);
+	}
+
+	[Fact]
+	public void AddToBasketSendsTheComponentsImageAndDesignThenShowsThePressureDrop()
+	{
+		string email = "room." + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+		ws.AddCustomer(email, "pw");
+		string room = SaveRoom();
+		var boxes = new List<string>();
+		using (var main = Start())
+		{
+			main.loadFile(room);
+			Set(main, "currentFilename", room);
+			SignIn(main, email, "pw");
+			using (Respond(boxes, f =>
+			{
+				var finish = (frmChooseFinish)f;
+				finish.cboFinish.SelectedIndex = 0;
+				finish.DialogResult = DialogResult.OK;
+			}))
+				Call(main, "toolBar1_ButtonClick", main, new ToolBarButtonClickEventArgs((ToolBarButton)Get(main, "tbarBasket")));
+
+			Assert.Equal(new[] { "Add to Basket|Added to Basket successfully" }, boxes);
+			int kit = (int)Get(main, "nCurrentKitId");
+			var codes = ws.vwMaterials("ProductID IN (SELECT ProductID FROM tblComponents WHERE KitID = " + kit + ")").Tables[0]
+				.Rows.Cast<DataRow>().Select(r => (string)r["ProductCode"]);
+			Assert.Equal(new[] { "DHSICULTCW", "MULTCW", "STHK15", "TRVK", "VFK" }, codes.OrderBy(c => c));
+			Assert.Equal(1, ws.vwMaterials("ProductCode = 'VFK' AND EXISTS (SELECT 1 FROM tblKits WHERE KitID = " + kit
+				+ " AND hex(substr(Jpeg, 1, 2)) = 'FFD8' AND Tsd LIKE '%<Room>%')").Tables[0].Rows.Count);
+			Assert.Matches(@"Est\. Pressure Drop for this design: \d+ Pascals", ((RichTextBox)Get(main, "statusBox")).Text);
+		}
+		System.IO.File.Delete(room);
 	}
 }

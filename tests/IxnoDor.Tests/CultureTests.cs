@@ -21,15 +21,16 @@ namespace IxnoDor.Tests
 			finally { Thread.CurrentThread.CurrentCulture = was; }
 		}
 
-		[Theory]
-		[InlineData("FR")] [InlineData("DE")] [InlineData("IT")] [InlineData("NL")]
-		[InlineData("RU")] [InlineData("HU")] [InlineData("RO")] [InlineData("SE")]
-		public void EveryCultureHasEveryEnglishKey(string suffix)
+		[Fact]
+		public void EveryCultureHasEveryEnglishKey()
 		{
 			ResourceSet english = new ResourceManager("IxnoDor.myRes", typeof(frmMain).Assembly).GetResourceSet(CultureInfo.InvariantCulture, true, false);
-			ResourceManager other = new ResourceManager("IxnoDor.myRes" + suffix, typeof(frmMain).Assembly);
-			foreach (DictionaryEntry e in english)
-				Assert.False(string.IsNullOrEmpty(other.GetString((string)e.Key)), suffix + ": " + e.Key);
+			foreach (string suffix in new[] { "FR", "DE", "IT", "NL", "RU", "HU", "RO", "SE" })
+			{
+				ResourceManager other = new ResourceManager("IxnoDor.myRes" + suffix, typeof(frmMain).Assembly);
+				foreach (DictionaryEntry e in english)
+					Assert.False(string.IsNullOrEmpty(other.GetString((string)e.Key)), suffix + ": " + e.Key);
+			}
 		}
 	}
 }

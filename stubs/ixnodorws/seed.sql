@@ -41,6 +41,11 @@ INSERT INTO tblCurrencies VALUES ('UK', 1, '£'), ('IE', 1.15, '€');
 CREATE TABLE tblKitFinishes (ProfileCode TEXT NOT NULL, KitFinishCode TEXT NOT NULL, KitFinishName TEXT NOT NULL, ProductPrice REAL NOT NULL,
 	PRIMARY KEY (ProfileCode, KitFinishCode));
 INSERT INTO tblKitFinishes VALUES ('LT', 'CW', 'Cricket White', 62.50), ('LT', 'OK', 'Natural Oak', 74.00);
+-- Every other profile of the Choose Profile menu, in the same two finishes at the same prices.
+CREATE TABLE tmpProfiles (Code TEXT PRIMARY KEY, Name TEXT NOT NULL);
+INSERT INTO tmpProfiles VALUES ('TS', 'Classic TS'), ('OG', 'Regency OG'), ('PR', 'Deco PR'), ('BM', 'Deco BM'), ('BM3', 'Deco BM3'),
+	('EC', 'Easy Clean EC'), ('EC3', 'Easy Clean EC3'), ('EC4', 'Easy Clean EC4');
+INSERT INTO tblKitFinishes SELECT p.Code, f.KitFinishCode, f.KitFinishName, f.ProductPrice FROM tmpProfiles p, tblKitFinishes f WHERE f.ProfileCode = 'LT';
 
 -- Products. PDLength: metres of pipe a unit counts as for the pressure drop (skirting: flow and return per metre).
 CREATE TABLE tblMaterials (ProductID INTEGER PRIMARY KEY, ProductCode TEXT NOT NULL UNIQUE, ProductName TEXT NOT NULL,
@@ -70,6 +75,19 @@ INSERT INTO tblMaterials VALUES
 	(1303, 'VFK', 'Valve fixing kit', 4.50, 0),
 	(1401, 'TSCLIK', 'Spare skirting clip pack', 2.80, 0),
 	(1843, 'NOSKT', 'No skirting selected', 0, 0);
+-- The other profiles' skirting and kits, priced like Urban LT's (Natural Oak dearer by step): codes <part><profile><finish>, and MDF<profile>1.
+INSERT INTO tblMaterials (ProductCode, ProductName, ProductPrice, PDLength)
+	SELECT m.part || p.Code || f.KitFinishCode, p.Name || m.name || f.KitFinishName || m.suffix, m.price + (f.KitFinishCode = 'OK') * m.step, m.pd
+	FROM tmpProfiles p JOIN tblKitFinishes f ON f.ProfileCode = p.Code,
+		(SELECT 'M' AS part, ' skirting, ' AS name, ', cut to length (m)' AS suffix, 18.40 AS price, 6.50 AS step, 2 AS pd
+		 UNION ALL SELECT 'S3', ' skirting, ', ', 3 m length', 49.50, 17.70, 6
+		 UNION ALL SELECT 'S6', ' skirting, ', ', 6 m length', 94.80, 34.20, 12
+		 UNION ALL SELECT 'DHSIC', ' internal corner kit, ', '', 12.60, 3.20, 0.6
+		 UNION ALL SELECT 'DHSEC', ' external corner kit, ', '', 12.60, 3.20, 0.6
+		 UNION ALL SELECT 'JNK', ' straight joint kit, ', '', 6.20, 1.20, 0.2
+		 UNION ALL SELECT 'ECAP', ' end cap, ', '', 3.10, 0.50, 0) m
+	UNION ALL SELECT 'MDF' || Code || '1', Name || ' MDF skirting, primed (m)', 7.90, 0 FROM tmpProfiles;
+DROP TABLE tmpProfiles;
 
 -- Bill of materials by joint: skirting before and at the joint (and after, for feeds and archways) and the join angle.
 CREATE TABLE tblBOM (BOM_Id INTEGER PRIMARY KEY AUTOINCREMENT, PreviousSkirt TEXT NOT NULL, ThisSkirt TEXT NOT NULL, NextSkirt TEXT,

@@ -75,18 +75,10 @@ INSERT INTO tblMaterials VALUES
 	(1303, 'VFK', 'Valve fixing kit', 4.50, 0),
 	(1401, 'TSCLIK', 'Spare skirting clip pack', 2.80, 0),
 	(1843, 'NOSKT', 'No skirting selected', 0, 0);
--- The other profiles' skirting and kits, priced like Urban LT's (Natural Oak dearer by step): codes <part><profile><finish>, and MDF<profile>1.
+-- The other profiles' skirting and kits: Urban LT's rows, with the profile's code in place of ULT (<part><profile><finish>, MDF<profile>1).
 INSERT INTO tblMaterials (ProductCode, ProductName, ProductPrice, PDLength)
-	SELECT m.part || p.Code || f.KitFinishCode, p.Name || m.name || f.KitFinishName || m.suffix, m.price + (f.KitFinishCode = 'OK') * m.step, m.pd
-	FROM tmpProfiles p JOIN tblKitFinishes f ON f.ProfileCode = p.Code,
-		(SELECT 'M' AS part, ' skirting, ' AS name, ', cut to length (m)' AS suffix, 18.40 AS price, 6.50 AS step, 2 AS pd
-		 UNION ALL SELECT 'S3', ' skirting, ', ', 3 m length', 49.50, 17.70, 6
-		 UNION ALL SELECT 'S6', ' skirting, ', ', 6 m length', 94.80, 34.20, 12
-		 UNION ALL SELECT 'DHSIC', ' internal corner kit, ', '', 12.60, 3.20, 0.6
-		 UNION ALL SELECT 'DHSEC', ' external corner kit, ', '', 12.60, 3.20, 0.6
-		 UNION ALL SELECT 'JNK', ' straight joint kit, ', '', 6.20, 1.20, 0.2
-		 UNION ALL SELECT 'ECAP', ' end cap, ', '', 3.10, 0.50, 0) m
-	UNION ALL SELECT 'MDF' || Code || '1', Name || ' MDF skirting, primed (m)', 7.90, 0 FROM tmpProfiles;
+	SELECT replace(m.ProductCode, 'ULT', p.Code), p.Name || ' ' || replace(m.ProductName, 'Urban LT ', ''), m.ProductPrice, m.PDLength
+	FROM tmpProfiles p, tblMaterials m WHERE m.ProductCode LIKE '%ULT%';
 DROP TABLE tmpProfiles;
 
 -- Bill of materials by joint: skirting before and at the joint (and after, for feeds and archways) and the join angle.

@@ -12,12 +12,14 @@ INSERT INTO tblWatts VALUES (20, 0), (40, 55), (50, 85), (60, 115), (70, 150), (
 CREATE TABLE tblPDFactors (FlowRate REAL PRIMARY KEY, Factor REAL NOT NULL);
 INSERT INTO tblPDFactors VALUES (0, 0), (0.01, 0.053), (0.02, 0.178), (0.05, 0.889), (0.1, 2.99), (0.2, 10.05);
 
--- Accounts. The one test account: test@example.com / ixnodor-test.
+-- Accounts: the test account test@example.com / ixnodor-test, and the demo account that
+-- View only (nl-NL) signs in with, as passwordOK() in src/Form1.cs sends it.
 CREATE TABLE tblSuppliers (Supplier_Id INTEGER PRIMARY KEY, SupplierName TEXT NOT NULL);
 INSERT INTO tblSuppliers VALUES (1, 'Direct sales');
 CREATE TABLE tblCustomers (Cust_Id INTEGER PRIMARY KEY AUTOINCREMENT, Email TEXT NOT NULL UNIQUE COLLATE NOCASE,
 	Password TEXT NOT NULL, Active INTEGER NOT NULL DEFAULT 1, Supplier_Id INTEGER NOT NULL DEFAULT 1);
 INSERT INTO tblCustomers (Cust_Id, Email, Password) VALUES (101, 'test@example.com', 'ixnodor-test');
+INSERT INTO tblCustomers (Cust_Id, Email, Password) VALUES (102, 'dummyaccount@radiantboards.example', '<DEMO_ACCOUNT_PASSWORD>');
 CREATE TABLE tblCustomerSuppliers (Cust_Id INTEGER PRIMARY KEY, Supplier_Id INTEGER NOT NULL);
 CREATE TABLE tblSessions (SessionID TEXT PRIMARY KEY, Cust_Id INTEGER NOT NULL, Created TEXT DEFAULT CURRENT_TIMESTAMP);
 

@@ -194,7 +194,7 @@ namespace IxnoDor
 
 					g.DrawLine(Pens.Black, centerPoint, linePoint);
 					g.DrawLine(Pens.Black, drawingArea[0], drawingArea[3]);
-					g.DrawLine(Pens.Black, drawingArea[0], drawingArea[3]);
+					g.DrawLine(Pens.Black, drawingArea[1], drawingArea[2]);
 					
 					
 					break;
@@ -216,7 +216,7 @@ namespace IxnoDor
 						
 					
 					g.DrawLine(Pens.Black, drawingArea[0], drawingArea[3]);
-					g.DrawLine(Pens.Black, drawingArea[0], drawingArea[3]);
+					g.DrawLine(Pens.Black, drawingArea[1], drawingArea[2]);
 
 					
 					break;

@@ -1227,6 +1227,8 @@ namespace IxnoDor
 				myHT.Add("Aperture",35); 
 				myHT.Add("thermostatType",36); 
 				myHT.Add("thermostatOffset",37); 
+				myHT.Add("curveType",38); 
+				myHT.Add("missSection",39); 
 				LookupHolder.SharedTable= myHT; 
 			} 
 
@@ -1249,6 +1251,8 @@ namespace IxnoDor
 			bool hasKit=false;
 			bool hasArchKit=false;
 			int measuredDepth=0;
+			WallCurve curveType = WallCurve.straightWall;
+			bool missSection=false;
 			numberOfWalls = 0;
 			ApertureType _apt = ApertureType.door;
 			SkirtType _skt = SkirtType.TRVleft;
@@ -1367,6 +1371,8 @@ namespace IxnoDor
 								PointF _pb = new PointF(x2, y2);
 								walls[numberOfWalls-1] = new Wall(_pa, _pb);
 								walls[numberOfWalls-1].mmLength = measuredLength;
+								walls[numberOfWalls-1].mmDepth = measuredDepth;
+								walls[numberOfWalls-1].curveType = curveType;
 								Wall.mmHeight= measuredHeight;
 								walls[numberOfWalls-1].setWallType(_wt);
 								break;
@@ -1411,6 +1417,7 @@ namespace IxnoDor
 								walls[numberOfWalls-1].apertures[i1-1].hasDoorKit = hasKit;
 								walls[numberOfWalls-1].apertures[i1-1].is15mm = is15mm;
 								walls[numberOfWalls-1].apertures[i1-1].hasArchitraveKit = hasArchKit;
+								walls[numberOfWalls-1].apertures[i1-1].nextMiss = missSection;
 								walls[numberOfWalls-1].apertures[i1-1].isSelected = false;
 								break;
 							case 36:
@@ -1419,6 +1426,12 @@ namespace IxnoDor
 							case 37:
 								measuredFeedOffset=Convert.ToInt32(TempValue);
 								break; 
+							case 38:
+								curveType = (WallCurve)(Enum.Parse(typeof(WallCurve), TempValue));
+								break;
+							case 39:
+								missSection=Convert.ToBoolean(TempValue);
+								break;
 							default:
 								break;
 						}  // -- End Switch --
@@ -1464,7 +1477,11 @@ namespace IxnoDor
 
 			FT = FT/1000;
 
-			flowRate=Convert.ToInt32(wsIxnodor.getWatts(flowTemperature));
+			try
+			{
+				flowRate=Convert.ToInt32(wsIxnodor.getWatts(flowTemperature));
+			}
+			catch (System.Net.WebException) { }   // offline design work goes on; the heat generated shows as 0
 			if (currentProfileCode=="LT" || currentProfileCode=="TS")
 			{
 				flowRate = flowRate;
@@ -2113,14 +2130,18 @@ namespace IxnoDor
 			string pressureDropText = "";
 			if (nCurrentBasket != 0 && nCurrentKitId != 0) 
 			{
-				pressureDrop=Convert.ToDouble(wsIxnodor.getPDFactor(targetFlowRate));
-				pressureDrop = Convert.ToDouble( wsIxnodor.getPressureDrop(pressureDrop, nCurrentBasket, nCurrentKitId));
-				double pressureDropMonitor = 0;
-				pressureDropMonitor = pressureDrop;
-				pressureDropMonitor = pressureDropMonitor*100;
-				pressureDrop = pressureDrop * 10;
-				pressureDrop = pressureDrop * 0.0001;
-				pressureDropText=rm.GetString("Est. Pressure Drop for this design: ",culture) + pressureDropMonitor + rm.GetString(" Pascals (Pa) (",culture) + pressureDrop + rm.GetString(" metre/head)",culture);
+				try
+				{
+					pressureDrop=Convert.ToDouble(wsIxnodor.getPDFactor(targetFlowRate));
+					pressureDrop = Convert.ToDouble( wsIxnodor.getPressureDrop(pressureDrop, nCurrentBasket, nCurrentKitId));
+					double pressureDropMonitor = 0;
+					pressureDropMonitor = pressureDrop;
+					pressureDropMonitor = pressureDropMonitor*100;
+					pressureDrop = pressureDrop * 10;
+					pressureDrop = pressureDrop * 0.0001;
+					pressureDropText=rm.GetString("Est. Pressure Drop for this design: ",culture) + pressureDropMonitor + rm.GetString(" Pascals (Pa) (",culture) + pressureDrop + rm.GetString(" metre/head)",culture);
+				}
+				catch (System.Net.WebException) { }
 			}
 			
 			statusBox.Text = rm.GetString("Min estimated heat required for ",culture)+currentRoomType + ": " + totalHeatLoss.ToString() + " W." + FabricHeatLoss + "\n" + rm.GetString("Max estimated potential heat generated for profile ",culture) + currentProfileCode + ": " + totalHeatGenerated.ToString() + "W.\n" + rm.GetString("Flow Temperature",culture)+ ": " + flowTemperature.ToString() + " C°, " + rm.GetString("Insulation Level",culture)+": " + rm.GetString(insulationLevel,culture) + ", " + rm.GetString("Located on",culture)+": " + rm.GetString(roomLocation,culture) + ".\n" + rm.GetString("Target Temp. Drop (1/7th of flow temp):",culture) + " " + temperatureDrop + " C°\n" + rm.GetString("Target Flow Rate to meet temp drop:",culture) + " " + targetFlowRate + " " + rm.GetString("litres/sec",culture)+"\n" + pressureDropText + "\n(" + rm.GetString("estimated figures for guidance only, see help for details",culture) + ").";
@@ -2230,19 +2251,19 @@ namespace IxnoDor
 			}
 			else 
 			{
-				saveFileDialog();
-				if (currentFilename != null) saveFile();
+				if (saveFileDialog() != DialogResult.Cancel && currentFilename != null) saveFile();
 			}
 		}
 
-		private void saveFileDialog()
+		private DialogResult saveFileDialog()
 		{
 			DialogResult MyDialogResult;
 			MyDialogResult = saveFileDialog1.ShowDialog();
-			if (MyDialogResult == DialogResult.Cancel) return;
+			if (MyDialogResult == DialogResult.Cancel) return MyDialogResult;
 
 			currentFilename = saveFileDialog1.FileName.ToString();
 			setBanner();
+			return MyDialogResult;
 		}
 
 		private void saveFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
@@ -2855,7 +2876,8 @@ namespace IxnoDor
 			for (int i = 0; i < numberOfWalls; i++) floor[i] = walls[i].getPointA();
 
 			DataSet myRes = null;
-			DataSet myMatz = null;
+			DataSet myMatz = new DataSet();
+			myMatz.Tables.Add();
 			string o = "";
 			string check = "";
 
@@ -2947,9 +2969,9 @@ namespace IxnoDor
 						if (nSkirt == "bridgedGap")
 						{
 							nSkirt = "Gap";
-							if (ns.mmLength < 1000) cSkirt = "bridgedGap1m";
-							if (ns.mmLength >= 1000 && ns.mmLength < 2000) cSkirt = "bridgedGap2m";
-							if (ns.mmLength >= 2000 && ns.mmLength < 4000) cSkirt = "bridgedGap4m";
+							if (ns.mmLength < 1000) nSkirt = "bridgedGap1m";
+							if (ns.mmLength >= 1000 && ns.mmLength < 2000) nSkirt = "bridgedGap2m";
+							if (ns.mmLength >= 2000 && ns.mmLength < 4000) nSkirt = "bridgedGap4m";
 						}
 						if (nSkirt == "ordinarySkirt")
 						{
@@ -3143,19 +3165,20 @@ namespace IxnoDor
 								notes = "(Wall length " + s.mmLength.ToString() + "mm" + "/Cut length " + wallLength.ToString() + "mm)"; 
 						
 							string check1 = "";
+							object skirtProductID = myMatz.Tables[0].Rows[0]["ProductID"];
 							for (int x=0; x<nSktNeeded+1; x++)
 							{
 								if (wallLength > 33)
 								{
 									try
 									{
-										wallLength = wallLength/1000;
+										double pieceLength = wallLength/1000;
 										if (adjSkt==1)
 										{
-											wallLength = wallLength + 0.5;
-											wallLength = Math.Round(wallLength);
+											pieceLength = pieceLength + 0.5;
+											pieceLength = Math.Round(pieceLength);
 										}
-										check1="INSERT INTO tblComponents (KitID, ProductID, Quantity, Notes, Location) VALUES (" + kitID +            ", "              + myMatz.Tables[0].Rows[0]["ProductID"] +            ", "              + wallLength.ToString().Replace(",",".") + ", '"              + notes + "', "              + s.skirtID.ToString() +            ")";
+										check1="INSERT INTO tblComponents (KitID, ProductID, Quantity, Notes, Location) VALUES (" + kitID +            ", "              + skirtProductID +            ", "              + pieceLength.ToString().Replace(",",".") + ", '"              + notes + "', "              + s.skirtID.ToString() +            ")";
 										wsIxnodor.ExecuteNonQuery(ReverseString(check1));
 									}
 									catch (Exception ex)
@@ -3178,7 +3201,7 @@ namespace IxnoDor
 								}
 								if (!(currentSkirtingOption == "MDF" && !ss.isActive))
 								{
-									for (int z=0; z<nSktNeeded; z++)
+									if (x < nSktNeeded)   // a joint between this length and the next
 									{
 										string checkz = "";
 										if (s.isActive) checkz="PreviousSkirt = 'Active' AND ThisSkirt = 'Active' AND JoinAngle = 180 "; else checkz="PreviousSkirt = 'Inactive' AND ThisSkirt = 'Inactive' AND JoinAngle = 180 "; 
@@ -3285,6 +3308,8 @@ namespace IxnoDor
 			MemoryStream _ms1 = new MemoryStream(); 
 			bmp.Save(_ms1, ImageFormat.Jpeg); 
 			byte[] imageData = _ms1.ToArray(); 
+			_ms1.Close();
+			bmp.Dispose();
 
 			// convert to string 
 			string imageDesign=""; 
@@ -3579,7 +3604,7 @@ namespace IxnoDor
 			if(e.KeyCode == System.Windows.Forms.Keys.Escape) 
 			{
 				currentAperture=ApertureType.none;
-				currentActivity="apertures";
+				if (currentActivity != "outline") currentActivity="apertures";
 				this.Cursor = Cursors.Default;
 			}
 		}

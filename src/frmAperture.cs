@@ -257,10 +257,6 @@ namespace IxnoDor
 					else	
 						this.mmLength.Value = 1800;
 
-					//Thresholdkit	
-					this.opt15mm.Checked = is15mm;
-					this.opt16mm.Checked = !is15mm;
-
 					this.groupBox4.Visible = true;
 					this.groupBox2.Visible = true;
 					this.gbArch.Visible = true;
@@ -337,6 +333,10 @@ namespace IxnoDor
 						this.optNo.Checked = !hasDoorKit;
 						this.optNoArch.Checked = !hasDoorKit;
 					}
+
+					//Thresholdkit: after the kit choices, whose handlers reset it to 15 mm
+					this.opt15mm.Checked = is15mm;
+					this.opt16mm.Checked = !is15mm;
 				
 					break;
 				}
@@ -351,10 +351,6 @@ namespace IxnoDor
 					else
 						this.mmLength.Value = 800;
 					
-					//Thresholdkit	
-					this.opt15mm.Checked = is15mm;
-					this.opt16mm.Checked = !is15mm;
-
 					this.groupBox4.Visible = true;
 					this.groupBox2.Visible = true;
 					this.gbArch.Visible = true;
@@ -429,6 +425,10 @@ namespace IxnoDor
 						this.optNo.Checked = !hasDoorKit;
 						this.optNoArch.Checked = !hasDoorKit;
 					}						
+
+					//Thresholdkit: after the kit choices, whose handlers reset it to 15 mm
+					this.opt15mm.Checked = is15mm;
+					this.opt16mm.Checked = !is15mm;
 					
 					break;
 				}
@@ -442,10 +442,6 @@ namespace IxnoDor
 						this.mmLength.Value = (decimal)measuredLength;
 					else
 						this.mmLength.Value = 1800;
-
-					//Thresholdkit	
-					this.opt15mm.Checked = is15mm;
-					this.opt16mm.Checked = !is15mm;
 
 					this.groupBox4.Visible = true;
 					this.groupBox2.Visible = true;
@@ -515,6 +511,10 @@ namespace IxnoDor
 						this.optNo.Checked = !hasDoorKit;
 						this.optNoArch.Checked = !hasDoorKit;
 					}						
+
+					//Thresholdkit: after the kit choices, whose handlers reset it to 15 mm
+					this.opt15mm.Checked = is15mm;
+					this.opt16mm.Checked = !is15mm;
 					
 					break;
 				}

@@ -83,7 +83,8 @@ namespace IxnoDor
 			
 			InitializeComponent();
 			// Setting Text raises TextChanged, which clamps the value to 35–75 and moves the
-			// slider, so an out-of-range argument shows as the nearest limit.
+			// slider, so an out-of-range argument shows as the nearest limit (a single digit once
+			// the box is left).
 			txtTemperature.Text = Convert.ToString(temperature);
 		}
 
@@ -130,6 +131,7 @@ namespace IxnoDor
 			this.txtTemperature.Text = "";
 			this.txtTemperature.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.txtTemperature.TextChanged += new System.EventHandler(this.txtTemperature_TextChanged);
+			this.txtTemperature.Leave += new System.EventHandler(this.txtTemperature_Leave);
 			// 
 			// trkSlider
 			// 
@@ -198,7 +200,8 @@ namespace IxnoDor
 		/// <summary>
 		/// Normalises whatever is typed. Empty, non-numeric or anything containing '-' becomes 0,
 		/// which the slider accepts because its minimum is 0. Any other value is clamped to 35–75,
-		/// e.g. "90" becomes "75" and "20" becomes "35".
+		/// e.g. "90" becomes "75" and "20" becomes "35"; a lone first digit stays, so that a second
+		/// can follow, and is raised to 35 when the box is left.
 		/// </summary>
 		private void txtTemperature_TextChanged(object sender, System.EventArgs e)
 		{
@@ -213,7 +216,7 @@ namespace IxnoDor
 				if (thisIndex == -1) 
 					if (!IsNumeric(input))  input = "0";
 					else if (Convert.ToInt32(input) > 75) input = "75";
-					else if (Convert.ToInt32(input) < 35) input = "35";
+					else if (Convert.ToInt32(input) < 35 && input.Length > 1) input = "35";
 					else input = txtTemperature.Text.Trim();
 				else input = "0";
 			}
@@ -221,12 +224,16 @@ namespace IxnoDor
 			trkSlider.Value = Convert.ToInt32(input);
 			setLevel();
 		}
+		private void txtTemperature_Leave(object sender, System.EventArgs e)
+		{
+			if (Convert.ToInt32(txtTemperature.Text.Trim()) < 35) txtTemperature.Text = "35";
+		}
 		public static bool IsNumeric(object value)
 		{
 			double result;
-			// check if integer, floating point, etc)
+			// check if integer: the text goes on to Convert.ToInt32
 			 return double.TryParse(value.ToString(),
-					System.Globalization.NumberStyles.Any,
+					System.Globalization.NumberStyles.Integer,
 					System.Globalization.NumberFormatInfo.InvariantInfo,
 					out result);
 		}
@@ -303,11 +310,13 @@ namespace IxnoDor
 				if (c == 0)
 				{
 					g.DrawLine(Pens.Navy, Centre-8, ClientRectangle.Height-42-(c*zoomC), Centre-25, ClientRectangle.Height-42-(c*zoomC));
-					g.DrawString("-32".ToString(), TheFont, Brushes.Navy, Centre-48, ClientRectangle.Height-51-(c*zoomC), new StringFormat());
+					g.DrawString("-18".ToString(), TheFont, Brushes.Navy, Centre-48, ClientRectangle.Height-51-(c*zoomC), new StringFormat());
 				}
 				if (c == 118) g.DrawString("C°".ToString(), TheFont, Brushes.Navy, Centre-48, ClientRectangle.Height-51-((c+7)*zoomC), new StringFormat());
 
 			}
+			tubePen.Dispose();
+			g.Dispose();
 		}
 		private void FillLevel(int y1, int y2)
 		{
@@ -321,6 +330,7 @@ namespace IxnoDor
 			// until overdrawn. The band spans Centre-7 to Centre+7, inside the tube lines at ±8,
 			// so it never paints over them.
 			g.FillRectangle (brush,Centre-7,25,14,271);
+			brush.Dispose();
 		
 			// 65 and up is red, 40–64 yellow, below 40 green; the bulb always takes the same
 			// colour.
@@ -330,6 +340,8 @@ namespace IxnoDor
 			// y2 is passed as the rectangle's height, not its bottom edge.
 			g.FillRectangle (brush, Centre-7, y1, 14, y2);
 			g.FillPie(brush, Centre-17, ClientRectangle.Height -37, 34,34, 0,360);
+			brush.Dispose();
+			g.Dispose();
 		}
 	}
 }

@@ -111,6 +111,8 @@ namespace IxnoDor
 				{
 					components.Dispose();
 				}
+				bfont.Dispose();
+				mfont.Dispose();
 			}
 			base.Dispose( disposing );
 		}

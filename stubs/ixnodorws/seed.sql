@@ -117,3 +117,8 @@ INSERT INTO tblBOM (PreviousSkirt, ThisSkirt, NextSkirt, JoinAngle, MaterialCode
 		 UNION ALL SELECT 'TRVdouble', 'TRVK', 'VFK', 2 UNION ALL SELECT 'TRVBiDir', 'TRVK', 'VFK', 2
 		 UNION ALL SELECT 'NoTRVleft', 'NTRVK', 'VFK', 2 UNION ALL SELECT 'NoTRVright', 'NTRVK', 'VFK', 2
 		 UNION ALL SELECT 'NoTRVdouble', 'NTRVK', 'VFK', 2 UNION ALL SELECT 'NoTRVBiDir', 'NTRVK', 'VFK', 2) k;
+-- A feed point right before a door threshold kit: its row carries the threshold kit as well.
+INSERT INTO tblBOM (PreviousSkirt, ThisSkirt, NextSkirt, JoinAngle, MaterialCode1, Quantity1, MaterialCode2, Quantity2, MaterialCode3, Quantity3)
+	SELECT b.PreviousSkirt, b.ThisSkirt, g.gap, 180, b.MaterialCode1, 1, b.MaterialCode2, b.Quantity2, 'STHK15', g.qty
+	FROM tblBOM b, (SELECT 'bridgedGap1m' AS gap, 1 AS qty UNION ALL SELECT 'bridgedGap2m', 2 UNION ALL SELECT 'bridgedGap4m', 4) g
+	WHERE b.ThisSkirt LIKE '%TRV%' AND b.NextSkirt = 'Active';

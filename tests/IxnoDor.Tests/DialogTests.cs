@@ -114,6 +114,34 @@ public class DialogTests
 	}
 
 	[Fact]
+	public void FlowTemperatureTakesATwoDigitValueTypedDigitByDigit()
+	{
+		using (var main = new frmMain())
+		{
+			string afterFirstDigit = null, afterDecimal = null, leftAtOneDigit = null;
+			Answer<frmFlow>(f =>
+			{
+				f.txtTemperature.Text = "50.5";
+				afterDecimal = f.txtTemperature.Text;
+				f.txtTemperature.Focus();
+				f.txtTemperature.Text = "4";
+				afterFirstDigit = f.txtTemperature.Text;
+				f.Controls["btnOk"].Focus();   // a lone digit is below the range when the box is left
+				leftAtOneDigit = f.txtTemperature.Text;
+				f.txtTemperature.Text = "4";
+				f.txtTemperature.Text = "45";
+				f.DialogResult = DialogResult.OK;
+			});
+			Call(main, "setFlowTemperature");
+
+			Assert.Equal("0", afterDecimal);
+			Assert.Equal("4", afterFirstDigit);
+			Assert.Equal("35", leftAtOneDigit);
+			Assert.Equal(45, Get(main, "flowTemperature"));
+		}
+	}
+
+	[Fact]
 	public void ChooseBasketListsTheOrderIdsFirstOneSelected()
 	{
 		var ds = new DataSet();

@@ -117,6 +117,7 @@ public class RoomPlanTests
 			Click(main, 100, 100);
 			Click(main, 250, 100);
 			Click(main, 400, 100);
+			Call(main, "frmMain_KeyDown", null, new KeyEventArgs(Keys.Escape));   // no tool to drop: the outline goes on
 			Click(main, 400, 300);   // typed 2500 mm: the corner moves to y 350
 			Click(main, 100, 350);
 			Click(main, 102, 101);   // near the first corner: closes the room
@@ -201,13 +202,16 @@ public class RoomPlanTests
 	{
 		var boxes = new List<string>();
 		using (var main = Box())
-		using (Answers(boxes, ApertureOk(f => f.optYes.Checked = true), Abort, Abort))
+		using (Answers(boxes, ApertureOk(f => { f.optYes.Checked = true; f.opt16mm.Checked = true; }), Ok, Abort, Abort))
 		{
 			Wall top = main.walls[0];
 			Set(main, "currentAperture", ApertureType.door);
 			Click(main, 300, 95);
 			Assert.Equal(1, top.numberOfApertures);
 			Assert.True(top.apertures[0].hasDoorKit);
+			Assert.False(top.apertures[0].is15mm);
+			Click(main, 300, 95);   // opened again and kept: still 16 mm
+			Assert.False(top.apertures[0].is15mm);
 			Assert.Equal(1600, top.apertures[0].mmOffset);
 			Assert.Equal("ordinarySkirt:1600 bridgedGap:800 ordinarySkirt:1600", Skirts(top));
 			Assert.Equal(ApertureType.none, Get(main, "currentAperture"));
@@ -356,7 +360,9 @@ public class RoomPlanTests
 			string saved;
 			using (var main = Box())
 			{
-				Put(main.walls[0], ApertureType.door, 1000, 800);
+				Put(main.walls[0], ApertureType.door, 1000, 800).nextMiss = true;
+				main.walls[1].mmDepth = 150;
+				main.walls[1].curveType = WallCurve.curvedWall;
 				Put(main.walls[1], ApertureType.reverseFeed, 1000, 120);
 				Put(main.walls[2], ApertureType.patiodoor, 1000, 1800).hasDoorKit = true;
 				Put(main.walls[3], ApertureType.window, 500, 1000);
@@ -366,6 +372,11 @@ public class RoomPlanTests
 				Set(main, "currentFilename", file);
 				Call(main, "saveFile");
 				saved = Plan_(main);
+
+				// changed, then Save As cancelled: the file keeps the saved room
+				Put(main.walls[0], ApertureType.window, 2500, 600);
+				using (Answers(new List<string>(), f => f.DialogResult = DialogResult.Cancel))
+					Call(main, "mnuSaveAs_Click", null, EventArgs.Empty);
 			}
 			using (var opened = Plan())
 			{
@@ -377,8 +388,8 @@ public class RoomPlanTests
 	}
 
 	static string Plan_(frmMain main) => string.Join("\n", main.walls.Take(Walls(main)).Select(w =>
-		w.getPointA() + " " + w.getPointB() + " " + w.wallType + " " + Skirts(w) + " | "
-		+ string.Join(" ", w.apertures.Take(w.numberOfApertures).Select(a => a.apertureType + "@" + a.mmOffset + "+" + a.mmWidth
+		w.getPointA() + " " + w.getPointB() + " " + w.wallType + " " + w.mmDepth + " " + w.curveType + " " + Skirts(w) + " | "
+		+ string.Join(" ", w.apertures.Take(w.numberOfApertures).Select(a => a.apertureType + "@" + a.mmOffset + "+" + a.mmWidth + (a.nextMiss ? " miss" : "")
 			+ (a.apertureType == ApertureType.door || a.apertureType == ApertureType.patiodoor || a.apertureType == ApertureType.arch ? " " + a.hasDoorKit + a.hasArchitraveKit : "")))));
 
 	[Fact]

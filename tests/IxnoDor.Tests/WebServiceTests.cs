@@ -85,20 +85,22 @@ public class WebServiceTests
 		}
 	}
 
-	// A 4 m x 3 m room drawn clockwise, at 70 °C flow: a feed point with TRV on the first wall,
-	// a door with a threshold kit on the third; saved as the program writes it.
-	static string SaveRoom()
+	// A room drawn clockwise, 4 m x 3 m unless told, at 70 °C flow: a feed point with TRV on the first
+	// wall, a door with a threshold kit on the third unless told; saved as the program writes it.
+	const string Feed = "<Aperture><apertureType>forwardFeed</apertureType><apertureOffset>940</apertureOffset><apertureWidth>120</apertureWidth><apertureHeight>0</apertureHeight></Aperture>";
+	const string Door = "<Aperture><apertureType>door</apertureType><apertureOffset>1630</apertureOffset><apertureWidth>800</apertureWidth><apertureHeight>2000</apertureHeight>"
+		+ "<doorKit>True</doorKit><is15mm>True</is15mm><architraveKit>False</architraveKit></Aperture>";
+
+	static string SaveRoom(int length = 4000, string first = Feed, string third = Door)
 	{
 		string wall = "<Wall><x1>{0}</x1><y1>{1}</y1><x2>{2}</x2><y2>{3}</y2><measuredLength>{4}</measuredLength><measuredHeight>2400</measuredHeight>"
 			+ "<wallType>externalWall</wallType><Apertures>{5}</Apertures></Wall>";
-		string feed = "<Aperture><apertureType>forwardFeed</apertureType><apertureOffset>940</apertureOffset><apertureWidth>120</apertureWidth><apertureHeight>0</apertureHeight></Aperture>";
-		string door = "<Aperture><apertureType>door</apertureType><apertureOffset>1630</apertureOffset><apertureWidth>800</apertureWidth><apertureHeight>2000</apertureHeight>"
-			+ "<doorKit>True</doorKit><is15mm>True</is15mm><architraveKit>False</architraveKit></Aperture>";
+		int right = 142 + length / 10;
 		string path = System.IO.Path.GetTempFileName();
 		System.IO.File.WriteAllText(path, "<Room><roomType>Lounge/Living</roomType><profile>LT</profile><temperature>70</temperature><insulation>1</insulation>"
 			+ "<floorLevel>0</floorLevel><GroundOption>0</GroundOption><opt_Temperature>0</opt_Temperature><outside_Temperature>-3</outside_Temperature>"
-			+ string.Format(wall, 142, 81, 542, 81, 4000, feed) + string.Format(wall, 542, 81, 542, 381, 3000, "")
-			+ string.Format(wall, 542, 381, 142, 381, 4000, door) + string.Format(wall, 142, 381, 142, 81, 3000, "") + "</Room>");
+			+ string.Format(wall, 142, 81, right, 81, length, first) + string.Format(wall, right, 81, right, 381, 3000, "")
+			+ string.Format(wall, right, 381, 142, 381, length, third) + string.Format(wall, 142, 381, 142, 81, 3000, "") + "</Room>");
 		return path;
 	}
 
@@ -276,17 +278,25 @@ public class WebServiceTests
 			Set(main, "flowTemperature", 65);
 			main.calculateHeat();
 			Assert.Contains("generated for profile LT: 1727W.", ((RichTextBox)Get(main, "statusBox")).Text);
+
+			// no connection, as the start allows for design work: the estimate still shows, a basket's pressure drop too
+			Set(main, "nCurrentBasket", 5001);
+			Set(main, "nCurrentKitId", 1);
+			((RichTextBox)Get(main, "statusBox")).Clear();
+			IWebProxy proxy = WebRequest.DefaultWebProxy;
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+			try { main.calculateHeat(); }
+			finally { WebRequest.DefaultWebProxy = proxy; }
+			Assert.Contains("Min estimated heat required for Lounge/Living", ((RichTextBox)Get(main, "statusBox")).Text);
 		}
 		System.IO.File.Delete(room);
 	}
 
-	[Fact]
-	public void AddToBasketSendsTheComponentsImageAndDesignThenShowsThePressureDrop()
+	// The saved room sent with Add to Basket by a new customer, the first finish chosen; the kit id.
+	static int AddToBasket(string room, List<string> boxes, Action<frmMain> sent = null)
 	{
 		string email = "room." + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
 		ws.AddCustomer(email, "pw");
-		string room = SaveRoom();
-		var boxes = new List<string>();
 		using (var main = Start())
 		{
 			main.loadFile(room);
@@ -299,16 +309,51 @@ public class WebServiceTests
 				finish.DialogResult = DialogResult.OK;
 			}))
 				Call(main, "toolBar1_ButtonClick", main, new ToolBarButtonClickEventArgs((ToolBarButton)Get(main, "tbarBasket")));
-
-			Assert.Equal(new[] { "Add to Basket|Added to Basket successfully" }, boxes);
-			int kit = (int)Get(main, "nCurrentKitId");
-			var codes = ws.vwMaterials("ProductID IN (SELECT ProductID FROM tblComponents WHERE KitID = " + kit + ")").Tables[0]
-				.Rows.Cast<DataRow>().Select(r => (string)r["ProductCode"]);
-			Assert.Equal(new[] { "DHSICULTCW", "MULTCW", "STHK15", "TRVK", "VFK" }, codes.OrderBy(c => c));
-			Assert.Equal(1, ws.vwMaterials("ProductCode = 'VFK' AND EXISTS (SELECT 1 FROM tblKits WHERE KitID = " + kit
-				+ " AND hex(substr(Jpeg, 1, 2)) = 'FFD8' AND Tsd LIKE '%<Room>%')").Tables[0].Rows.Count);
-			Assert.Matches(@"Est\. Pressure Drop for this design: \d+ Pascals", ((RichTextBox)Get(main, "statusBox")).Text);
+			sent?.Invoke(main);
+			System.IO.File.Delete(room);
+			return (int)Get(main, "nCurrentKitId");
 		}
-		System.IO.File.Delete(room);
+	}
+
+	static IEnumerable<string> Codes(int kit, string where = "1") => ws.vwMaterials("ProductID IN (SELECT ProductID FROM tblComponents WHERE KitID = "
+		+ kit + " AND " + where + ")").Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["ProductCode"]).OrderBy(c => c);
+
+	[Fact]
+	public void AddToBasketSendsTheComponentsImageAndDesignThenShowsThePressureDrop()
+	{
+		var boxes = new List<string>();
+		int kit = AddToBasket(SaveRoom(), boxes, main =>
+			Assert.Matches(@"Est\. Pressure Drop for this design: \d+ Pascals", ((RichTextBox)Get(main, "statusBox")).Text));
+
+		Assert.Equal(new[] { "Add to Basket|Added to Basket successfully" }, boxes);
+		Assert.Equal(new[] { "DHSICULTCW", "MULTCW", "STHK15", "TRVK", "VFK" }, Codes(kit));
+		Assert.Equal(1, ws.vwMaterials("ProductCode = 'VFK' AND EXISTS (SELECT 1 FROM tblKits WHERE KitID = " + kit
+			+ " AND hex(substr(Jpeg, 1, 2)) = 'FFD8' AND Tsd LIKE '%<Room>%')").Tables[0].Rows.Count);
+	}
+
+	// The product codes of the kit's components that meet a condition, row by row as they were sent.
+	static List<string> Rows(int kit, string where)
+	{
+		var codes = new List<string>();
+		for (DataTable t; (t = ws.vwMaterials("ProductID = (SELECT ProductID FROM tblComponents WHERE KitID = " + kit + " AND " + where
+			+ " ORDER BY ComponentID LIMIT 1 OFFSET " + codes.Count + ")").Tables[0]).Rows.Count > 0; )
+			codes.Add((string)t.Rows[0]["ProductCode"]);
+		return codes;
+	}
+
+	[Fact]
+	public void AddToBasketCutsALongRunIntoJoinedLengthsAndTakesTheDoorKitBesideAFeed()
+	{
+		// 7 m walls: the third, with no opening, takes two lengths and a joint; on the first the door
+		// with its threshold kit starts where the feed point ends
+		var boxes = new List<string>();
+		int kit = AddToBasket(SaveRoom(7000, Feed + Door.Replace(">1630<", ">1060<"), ""), boxes);
+
+		Assert.Equal(new[] { "Add to Basket|Added to Basket successfully" }, boxes);
+		Assert.Equal(1, ws.vwMaterials("ProductCode = 'VFK' AND EXISTS (SELECT 1 FROM tblKits WHERE KitID = " + kit + " AND UnrecognisedScenario = 0)").Tables[0].Rows.Count);
+		string run = "Location = (SELECT Location FROM tblComponents WHERE KitID = " + kit + " AND Notes LIKE '%Wall length 7000mm%')";
+		Assert.Equal(new[] { "DHSICULTCW", "MULTCW", "JNKULTCW", "MULTCW" }, Rows(kit, run));
+		Assert.Equal(new[] { "MULTCW", "MULTCW" }, Rows(kit, run + " AND Quantity = 3.45"));
+		Assert.Equal(new[] { "TRVK", "VFK", "STHK15" }, Rows(kit, "Location = (SELECT Location FROM tblComponents WHERE KitID = " + kit + " AND ProductID = 1301)"));
 	}
 }

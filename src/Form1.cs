@@ -3604,7 +3604,8 @@ namespace IxnoDor
 			if(e.KeyCode == System.Windows.Forms.Keys.Escape) 
 			{
 				currentAperture=ApertureType.none;
-				if (currentActivity != "outline") currentActivity="apertures";
+				// the start screen and an outline being drawn keep their activity: no room to fit tools to
+				if (currentActivity != null && currentActivity != "outline") currentActivity="apertures";
 				this.Cursor = Cursors.Default;
 			}
 		}

@@ -135,10 +135,14 @@ public class RoomPlanTests
 	}
 
 	[Fact]
-	public void MouseOverThePanelBeforeAnyRoomIsDrawnIsHarmless()
+	public void MouseOverThePanelOrEscapeBeforeAnyRoomIsDrawnIsHarmless()
 	{
 		using (var main = new frmMain())
+		{
 			Call(main, "panel1_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, 300, 300, 0));
+			Call(main, "frmMain_KeyDown", null, new KeyEventArgs(Keys.Escape));
+			Call(main, "paintMe");
+		}
 	}
 
 	[Fact]

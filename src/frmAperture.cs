@@ -257,6 +257,10 @@ namespace IxnoDor
 					else	
 						this.mmLength.Value = 1800;
 
+					//Thresholdkit	
+					this.opt15mm.Checked = is15mm;
+					this.opt16mm.Checked = !is15mm;
+
 					this.groupBox4.Visible = true;
 					this.groupBox2.Visible = true;
 					this.gbArch.Visible = true;
@@ -333,10 +337,6 @@ namespace IxnoDor
 						this.optNo.Checked = !hasDoorKit;
 						this.optNoArch.Checked = !hasDoorKit;
 					}
-
-					//Thresholdkit: after the kit choices, whose handlers reset it to 15 mm
-					this.opt15mm.Checked = is15mm;
-					this.opt16mm.Checked = !is15mm;
 				
 					break;
 				}
@@ -351,6 +351,10 @@ namespace IxnoDor
 					else
 						this.mmLength.Value = 800;
 					
+					//Thresholdkit	
+					this.opt15mm.Checked = is15mm;
+					this.opt16mm.Checked = !is15mm;
+
 					this.groupBox4.Visible = true;
 					this.groupBox2.Visible = true;
 					this.gbArch.Visible = true;
@@ -425,10 +429,6 @@ namespace IxnoDor
 						this.optNo.Checked = !hasDoorKit;
 						this.optNoArch.Checked = !hasDoorKit;
 					}						
-
-					//Thresholdkit: after the kit choices, whose handlers reset it to 15 mm
-					this.opt15mm.Checked = is15mm;
-					this.opt16mm.Checked = !is15mm;
 					
 					break;
 				}
@@ -442,6 +442,10 @@ namespace IxnoDor
 						this.mmLength.Value = (decimal)measuredLength;
 					else
 						this.mmLength.Value = 1800;
+
+					//Thresholdkit	
+					this.opt15mm.Checked = is15mm;
+					this.opt16mm.Checked = !is15mm;
 
 					this.groupBox4.Visible = true;
 					this.groupBox2.Visible = true;
@@ -511,10 +515,6 @@ namespace IxnoDor
 						this.optNo.Checked = !hasDoorKit;
 						this.optNoArch.Checked = !hasDoorKit;
 					}						
-
-					//Thresholdkit: after the kit choices, whose handlers reset it to 15 mm
-					this.opt15mm.Checked = is15mm;
-					this.opt16mm.Checked = !is15mm;
 					
 					break;
 				}
@@ -608,6 +608,14 @@ namespace IxnoDor
 					this.groupBoxFeed.Visible = true;
 					break;
 				}
+			}
+
+			// The kit choices above reset the pipe diameter to 15 mm, the choice a new opening starts
+			// with; one opened again shows its own.
+			if (!isNew)
+			{
+				this.opt15mm.Checked = is15mm;
+				this.opt16mm.Checked = !is15mm;
 			}
 
 			// Right-aligns both buttons after the width has been set by type. For example, 384 -

@@ -1243,19 +1243,19 @@ namespace IxnoDor
 			int measuredLength=0;
 			int measuredHeight=0;
 			int measuredFeedOffset=-1;
-			int bytesOffset=0;
-			int	bytesWidth=0;
-			int bytesHeight=0;
+			int apertureOffset=0;
+			int	apertureWidth=0;
+			int apertureHeight=0;
 			string TempValue = "";
-			string _p = "LT";
+			string profileCode = "LT";
 			bool hasKit=false;
 			bool hasArchKit=false;
 			int measuredDepth=0;
 			WallCurve curveType = WallCurve.straightWall;
 			bool missSection=false;
 			numberOfWalls = 0;
-			ApertureType _apt = ApertureType.door;
-			SkirtType _skt = SkirtType.TRVleft;
+			ApertureType apertureType = ApertureType.door;
+			SkirtType thermostatType = SkirtType.TRVleft;
 			while (reader.Read ()) {
 				switch (reader.NodeType) {
 					case XmlNodeType.Element: // The node is an element. 
@@ -1288,7 +1288,7 @@ namespace IxnoDor
 								measuredDepth=Convert.ToInt32(TempValue);
 								break;
 							case 7:
-								_p = TempValue;
+								profileCode = TempValue;
 								break;
 							case 8:
 								flowTemperature = Convert.ToInt32(TempValue);
@@ -1333,7 +1333,7 @@ namespace IxnoDor
 								templateId = Convert.ToInt32(TempValue);
 								break; 
 							case 22:
-								templateName = Convert.ToString(TempValue);
+								templateName = TempValue;
 								break; 
 							case 23:
 								nCurrentKitId = Convert.ToInt32(TempValue);
@@ -1365,16 +1365,14 @@ namespace IxnoDor
 								}
 								break;
 							case 26:
-								WallType _wt = (WallType)(Enum.Parse(typeof(WallType), TempValue)); 
+								WallType wallType = (WallType)(Enum.Parse(typeof(WallType), TempValue)); 
 								numberOfWalls++;
-								PointF _pa = new PointF(x1, y1);
-								PointF _pb = new PointF(x2, y2);
-								walls[numberOfWalls-1] = new Wall(_pa, _pb);
+								walls[numberOfWalls-1] = new Wall(new PointF(x1, y1), new PointF(x2, y2));
 								walls[numberOfWalls-1].mmLength = measuredLength;
 								walls[numberOfWalls-1].mmDepth = measuredDepth;
 								walls[numberOfWalls-1].curveType = curveType;
 								Wall.mmHeight= measuredHeight;
-								walls[numberOfWalls-1].setWallType(_wt);
+								walls[numberOfWalls-1].setWallType(wallType);
 								break;
 							case 27:
 								setRoomIsClockwise();
@@ -1386,16 +1384,16 @@ namespace IxnoDor
 								panel1.Refresh();
 								break;
 							case 28:
-								_apt = (ApertureType)(Enum.Parse(typeof(ApertureType), TempValue));
+								apertureType = (ApertureType)(Enum.Parse(typeof(ApertureType), TempValue));
 								break;
 							case 29:
-								bytesOffset=Convert.ToInt32(TempValue);
+								apertureOffset=Convert.ToInt32(TempValue);
 								break;
 							case 30:
-								bytesWidth=Convert.ToInt32(TempValue);
+								apertureWidth=Convert.ToInt32(TempValue);
 								break;
 							case 31:
-								bytesHeight=Convert.ToInt32(TempValue);
+								apertureHeight=Convert.ToInt32(TempValue);
 								break;
 							case 32:
 								hasKit=Convert.ToBoolean(TempValue);
@@ -1408,20 +1406,20 @@ namespace IxnoDor
 								break;
 							case 35:
 								walls[numberOfWalls-1].numberOfApertures++; 
-								Graphics g1 = panel1.CreateGraphics();
-								int i1 = walls[numberOfWalls-1].numberOfApertures;
-								walls[numberOfWalls-1].apertures[i1-1] = new Aperture(walls[numberOfWalls-1], _apt, walls[numberOfWalls-1].getPointA().X, walls[numberOfWalls-1].getPointA().Y, g1);
-								walls[numberOfWalls-1].apertures[i1-1].mmOffset = bytesOffset;
-								walls[numberOfWalls-1].apertures[i1-1].mmWidth = bytesWidth;
-								walls[numberOfWalls-1].apertures[i1-1].mmHeight = bytesHeight;
-								walls[numberOfWalls-1].apertures[i1-1].hasDoorKit = hasKit;
-								walls[numberOfWalls-1].apertures[i1-1].is15mm = is15mm;
-								walls[numberOfWalls-1].apertures[i1-1].hasArchitraveKit = hasArchKit;
-								walls[numberOfWalls-1].apertures[i1-1].nextMiss = missSection;
-								walls[numberOfWalls-1].apertures[i1-1].isSelected = false;
+								Graphics g = panel1.CreateGraphics();
+								int apertureCount = walls[numberOfWalls-1].numberOfApertures;
+								walls[numberOfWalls-1].apertures[apertureCount-1] = new Aperture(walls[numberOfWalls-1], apertureType, walls[numberOfWalls-1].getPointA().X, walls[numberOfWalls-1].getPointA().Y, g);
+								walls[numberOfWalls-1].apertures[apertureCount-1].mmOffset = apertureOffset;
+								walls[numberOfWalls-1].apertures[apertureCount-1].mmWidth = apertureWidth;
+								walls[numberOfWalls-1].apertures[apertureCount-1].mmHeight = apertureHeight;
+								walls[numberOfWalls-1].apertures[apertureCount-1].hasDoorKit = hasKit;
+								walls[numberOfWalls-1].apertures[apertureCount-1].is15mm = is15mm;
+								walls[numberOfWalls-1].apertures[apertureCount-1].hasArchitraveKit = hasArchKit;
+								walls[numberOfWalls-1].apertures[apertureCount-1].nextMiss = missSection;
+								walls[numberOfWalls-1].apertures[apertureCount-1].isSelected = false;
 								break;
 							case 36:
-								_skt = (SkirtType)(Enum.Parse(typeof(SkirtType), TempValue));
+								thermostatType = (SkirtType)(Enum.Parse(typeof(SkirtType), TempValue));
 								break;
 							case 37:
 								measuredFeedOffset=Convert.ToInt32(TempValue);
@@ -1442,7 +1440,7 @@ namespace IxnoDor
 
 			if (numberOfWalls != 0)
 			{
-				doProfileSelection(_p);
+				doProfileSelection(profileCode);
 			}
 		}
 
@@ -3869,47 +3867,47 @@ namespace IxnoDor
 
 						if (lastMouseDownPoint.X > 0 && lastMouseDownPoint.Y > 0)
 						{
-							PointF __f_n_direction = new PointF(lastMouseDownPoint.X, lastMouseDownPoint.Y); // n= New pt; f =From pt 
-							PointF __n_direction = new PointF(lastMousePoint.X, lastMousePoint.Y); 
-							PointF __c_direction = new PointF(0, 0); 
+							PointF fromPoint = new PointF(lastMouseDownPoint.X, lastMouseDownPoint.Y);
+							PointF newPoint = new PointF(lastMousePoint.X, lastMousePoint.Y); 
+							PointF cornerPoint = new PointF(0, 0); 
 
-							if (__f_n_direction.X != __n_direction.X && __f_n_direction.Y != __n_direction.Y)
+							if (fromPoint.X != newPoint.X && fromPoint.Y != newPoint.Y)
 							{
-								__c_direction.X = (int)__f_n_direction.X; 
-								__c_direction.Y = (int)__n_direction.Y; 
+								cornerPoint.X = (int)fromPoint.X; 
+								cornerPoint.Y = (int)newPoint.Y; 
 							}
 
 							PointF measurementLoc = new PointF (lastMousePoint.X + 15, lastMousePoint.Y + 15);
-							double measuredLength = Math.Sqrt( ((__f_n_direction.X - __n_direction.X) * (__f_n_direction.X - __n_direction.X)) + ((__f_n_direction.Y - __n_direction.Y)* (__f_n_direction.Y - __n_direction.Y)) );
+							double measuredLength = Math.Sqrt( ((fromPoint.X - newPoint.X) * (fromPoint.X - newPoint.X)) + ((fromPoint.Y - newPoint.Y)* (fromPoint.Y - newPoint.Y)) );
 							string dimensionValue = (Math.Round(measuredLength,1)*10) + "mm";
 							Font drawFont = new Font("Trebuchet MS", 10);
 							g.DrawString(dimensionValue, drawFont, Brushes.White, measurementLoc);
 							Pen flPen = new Pen(Brushes.White, 3);
 							g.DrawLine(flPen, lastMouseDownPoint, lastMousePoint);
 
-							if (__c_direction.X > 0 && __c_direction.Y > 0)
+							if (cornerPoint.X > 0 && cornerPoint.Y > 0)
 							{
 								flPen.Width = 1;
 								flPen.Color = Color.White;
-								g.DrawLine(flPen, __f_n_direction, __c_direction);
-								measurementLoc = new PointF (__f_n_direction.X + (__c_direction.X - __f_n_direction.X)/2,__f_n_direction.Y + (__c_direction.Y - __f_n_direction.Y)/2); 
-								measuredLength = Math.Sqrt( ((__f_n_direction.X - __c_direction.X) * (__f_n_direction.X - __c_direction.X)) + ((__f_n_direction.Y - __c_direction.Y)* (__f_n_direction.Y - __c_direction.Y)) );
+								g.DrawLine(flPen, fromPoint, cornerPoint);
+								measurementLoc = new PointF (fromPoint.X + (cornerPoint.X - fromPoint.X)/2,fromPoint.Y + (cornerPoint.Y - fromPoint.Y)/2); 
+								measuredLength = Math.Sqrt( ((fromPoint.X - cornerPoint.X) * (fromPoint.X - cornerPoint.X)) + ((fromPoint.Y - cornerPoint.Y)* (fromPoint.Y - cornerPoint.Y)) );
 								dimensionValue = (Math.Round(measuredLength,1)*10) + "mm";
 								drawFont = new Font("Trebuchet MS", 10);
 								g.DrawString(dimensionValue, drawFont, Brushes.White, measurementLoc);
 
-								g.DrawLine(flPen, __n_direction, __c_direction);
-								measurementLoc = new PointF (__n_direction.X + (__c_direction.X - __n_direction.X)/2,__n_direction.Y + (__c_direction.Y - __n_direction.Y)/2); 
-								measuredLength = Math.Sqrt( ((__n_direction.X - __c_direction.X) * (__n_direction.X - __c_direction.X)) + ((__n_direction.Y - __c_direction.Y)* (__n_direction.Y - __c_direction.Y)) );
+								g.DrawLine(flPen, newPoint, cornerPoint);
+								measurementLoc = new PointF (newPoint.X + (cornerPoint.X - newPoint.X)/2,newPoint.Y + (cornerPoint.Y - newPoint.Y)/2); 
+								measuredLength = Math.Sqrt( ((newPoint.X - cornerPoint.X) * (newPoint.X - cornerPoint.X)) + ((newPoint.Y - cornerPoint.Y)* (newPoint.Y - cornerPoint.Y)) );
 								dimensionValue = (Math.Round(measuredLength,1)*10) + "mm";
 								drawFont = new Font("Trebuchet MS", 10);
 								g.DrawString(dimensionValue, drawFont, Brushes.White, measurementLoc);
 							}
 
-							double x1 = Convert.ToDouble(__f_n_direction.X);
-							double y1 = Convert.ToDouble(__f_n_direction.Y);
-							double x2 = Convert.ToDouble(__n_direction.X);
-							double y2 = Convert.ToDouble(__n_direction.Y);
+							double x1 = Convert.ToDouble(fromPoint.X);
+							double y1 = Convert.ToDouble(fromPoint.Y);
+							double x2 = Convert.ToDouble(newPoint.X);
+							double y2 = Convert.ToDouble(newPoint.Y);
 							double dX  = x2 - x1;
 							double dY  = y2 - y1;
 							double Distance = Math.Sqrt(dX * dX + dY * dY);
@@ -3981,47 +3979,47 @@ namespace IxnoDor
 			{
 				if (lastMouseDownPoint.X > 0 && lastMouseDownPoint.Y > 0)
 				{
-					PointF __f_n_direction = new PointF(lastMouseDownPoint.X, lastMouseDownPoint.Y); // n= New pt; f =From pt 
-					PointF __n_direction = new PointF(currentMousePoint.X, currentMousePoint.Y); 
-					PointF __c_direction = new PointF(0, 0); 
+					PointF fromPoint = new PointF(lastMouseDownPoint.X, lastMouseDownPoint.Y);
+					PointF newPoint = new PointF(currentMousePoint.X, currentMousePoint.Y); 
+					PointF cornerPoint = new PointF(0, 0); 
                     
-					if (__f_n_direction.X != __n_direction.X && __f_n_direction.Y != __n_direction.Y)
+					if (fromPoint.X != newPoint.X && fromPoint.Y != newPoint.Y)
 					{
-						__c_direction.X = (int)__f_n_direction.X; 
-						__c_direction.Y = (int)__n_direction.Y; 
+						cornerPoint.X = (int)fromPoint.X; 
+						cornerPoint.Y = (int)newPoint.Y; 
 					}
 
 					PointF measurementLoc = new PointF (currentMousePoint.X + 15, currentMousePoint.Y + 15);
-					double measuredLength = Math.Sqrt( ((__f_n_direction.X - __n_direction.X) * (__f_n_direction.X - __n_direction.X)) + ((__f_n_direction.Y - __n_direction.Y)* (__f_n_direction.Y - __n_direction.Y)) );
+					double measuredLength = Math.Sqrt( ((fromPoint.X - newPoint.X) * (fromPoint.X - newPoint.X)) + ((fromPoint.Y - newPoint.Y)* (fromPoint.Y - newPoint.Y)) );
 					string dimensionValue = (Math.Round(measuredLength,1)*10) + "mm";
 					Font drawFont = new Font("Trebuchet MS", 10);
 					g.DrawString(dimensionValue, drawFont, Brushes.Black, measurementLoc);
 					Pen flPen = new Pen(Brushes.Gray, 3);
 					g.DrawLine(flPen, lastMouseDownPoint, currentMousePoint);
 
-					if (__c_direction.X > 0 && __c_direction.Y > 0)
+					if (cornerPoint.X > 0 && cornerPoint.Y > 0)
 					{
 						flPen.Width = 1;
 						flPen.Color = Color.Crimson;
-						g.DrawLine(flPen, __f_n_direction, __c_direction);
-						measurementLoc = new PointF (__f_n_direction.X + (__c_direction.X - __f_n_direction.X)/2,__f_n_direction.Y + (__c_direction.Y - __f_n_direction.Y)/2); 
-						measuredLength = Math.Sqrt( ((__f_n_direction.X - __c_direction.X) * (__f_n_direction.X - __c_direction.X)) + ((__f_n_direction.Y - __c_direction.Y)* (__f_n_direction.Y - __c_direction.Y)) );
+						g.DrawLine(flPen, fromPoint, cornerPoint);
+						measurementLoc = new PointF (fromPoint.X + (cornerPoint.X - fromPoint.X)/2,fromPoint.Y + (cornerPoint.Y - fromPoint.Y)/2); 
+						measuredLength = Math.Sqrt( ((fromPoint.X - cornerPoint.X) * (fromPoint.X - cornerPoint.X)) + ((fromPoint.Y - cornerPoint.Y)* (fromPoint.Y - cornerPoint.Y)) );
 						dimensionValue = (Math.Round(measuredLength,1)*10) + "mm";
 						drawFont = new Font("Trebuchet MS", 10);
 						g.DrawString(dimensionValue, drawFont, Brushes.Crimson, measurementLoc);
 
-						g.DrawLine(flPen, __n_direction, __c_direction);
-						measurementLoc = new PointF (__n_direction.X + (__c_direction.X - __n_direction.X)/2,__n_direction.Y + (__c_direction.Y - __n_direction.Y)/2); 
-						measuredLength = Math.Sqrt( ((__n_direction.X - __c_direction.X) * (__n_direction.X - __c_direction.X)) + ((__n_direction.Y - __c_direction.Y)* (__n_direction.Y - __c_direction.Y)) );
+						g.DrawLine(flPen, newPoint, cornerPoint);
+						measurementLoc = new PointF (newPoint.X + (cornerPoint.X - newPoint.X)/2,newPoint.Y + (cornerPoint.Y - newPoint.Y)/2); 
+						measuredLength = Math.Sqrt( ((newPoint.X - cornerPoint.X) * (newPoint.X - cornerPoint.X)) + ((newPoint.Y - cornerPoint.Y)* (newPoint.Y - cornerPoint.Y)) );
 						dimensionValue = (Math.Round(measuredLength,1)*10) + "mm";
 						drawFont = new Font("Trebuchet MS", 10);
 						g.DrawString(dimensionValue, drawFont, Brushes.Crimson, measurementLoc);
 					}
 
-					double x1 = Convert.ToDouble(__f_n_direction.X);
-					double y1 = Convert.ToDouble(__f_n_direction.Y);
-					double x2 = Convert.ToDouble(__n_direction.X);
-					double y2 = Convert.ToDouble(__n_direction.Y);
+					double x1 = Convert.ToDouble(fromPoint.X);
+					double y1 = Convert.ToDouble(fromPoint.Y);
+					double x2 = Convert.ToDouble(newPoint.X);
+					double y2 = Convert.ToDouble(newPoint.Y);
 					double dX  = x2 - x1;
 					double dY  = y2 - y1;
 					double Distance = Math.Sqrt(dX * dX + dY * dY);

@@ -1486,27 +1486,27 @@ namespace IxnoDor
 			}
 			if (currentProfileCode=="OG")
 			{
-				flowRate = (int) Math.Round((double)(1.1 * flowRate),0);
+				flowRate = (int) Math.Round(1.1 * flowRate, 0);
 			}
 			if (currentProfileCode=="PR" || currentProfileCode=="BM" || currentProfileCode=="EC")
 			{
-				flowRate = (int) Math.Round((double)(0.9 * flowRate),0);
+				flowRate = (int) Math.Round(0.9 * flowRate, 0);
 			}
 			if (currentProfileCode=="EC4")
 			{
-				flowRate = (int) Math.Round((double)(0.9 * flowRate),0);
+				flowRate = (int) Math.Round(0.9 * flowRate, 0);
 				flowRate = flowRate * 2;
 			}
 			if (currentProfileCode=="EC3" || currentProfileCode=="BM3")
 			{
-				flowRate = (int) Math.Round((double)(0.9 * flowRate),0);
+				flowRate = (int) Math.Round(0.9 * flowRate, 0);
 				flowRate = flowRate + (flowRate / 2);
 			}
 
-			totalHeatGenerated=(int) Math.Round((double)(flowRate * FT),0);
+			totalHeatGenerated=(int) Math.Round(flowRate * FT, 0);
 				
 			// start calculate m2 size of the room 
-			int[,] roomVollPoints = new int[numberOfWalls, 2];
+			int[,] roomPoints = new int[numberOfWalls, 2];
 			
 			int area1 = 0;
 			int x1 = 0;
@@ -1518,16 +1518,16 @@ namespace IxnoDor
 
 			for(int counter=0; counter<numberOfWalls; counter++) 
 			{
-				roomVollPoints[counter,0] = (int)walls[counter].getPointA().X;
-				roomVollPoints[counter,1] = (int)walls[counter].getPointA().Y;
+				roomPoints[counter,0] = (int)walls[counter].getPointA().X;
+				roomPoints[counter,1] = (int)walls[counter].getPointA().Y;
 			}
 
 			for(int counter=0; counter+1<numberOfWalls; counter++) 
 			{
-				x1 = roomVollPoints[counter,0]-roomVollPoints[0,0];
-				y2 = roomVollPoints[counter,1]-roomVollPoints[0,1];
-				x2 = roomVollPoints[counter+1,0]-roomVollPoints[0,0];
-				y1 = roomVollPoints[counter+1,1]-roomVollPoints[0,1];
+				x1 = roomPoints[counter,0]-roomPoints[0,0];
+				y2 = roomPoints[counter,1]-roomPoints[0,1];
+				x2 = roomPoints[counter+1,0]-roomPoints[0,0];
+				y1 = roomPoints[counter+1,1]-roomPoints[0,1];
 				darea = x1*y1 - x2*y2;
 				dareaSum += darea;
 			}
@@ -1536,10 +1536,10 @@ namespace IxnoDor
 			dareaSum = Math.Round(dareaSum, 2);
 
 			String s = dareaSum.ToString();
-			int dt_arrayIndex = s.IndexOf(".");
-			if( dt_arrayIndex >= 0 )
+			int pointIndex = s.IndexOf(".");
+			if( pointIndex >= 0 )
 			{
-				if (s.Substring(dt_arrayIndex)==".5") dareaSum += 0.01;
+				if (s.Substring(pointIndex)==".5") dareaSum += 0.01;
 			}
 			area1 = (int)Math.Round(dareaSum, 0);
 			// end calculate m2 size of the room
@@ -2076,8 +2076,7 @@ namespace IxnoDor
 			}
 
 			// end values 
-			double tempDiff = designTemperature;
-			tempDiff = designTemperature - outsideTemperature;
+			double tempDiff = designTemperature - outsideTemperature;
 
 			for (int i = 0 ; i < numberOfWalls ; i++) totalHeatLoss += (int)walls[i].getHeatLoss(tempDiff, wallFactor, glazingFactor, doorFactor);
 
@@ -2085,12 +2084,12 @@ namespace IxnoDor
 			totalHeatLoss += (int)(area1 * tempDiff * floorUvalue);
 
 			string FabricHeatLoss = "(" + rm.GetString("Fabric Heat Loss",culture) + ": " + totalHeatLoss + " W, ";
-			double ventHeatLoss = Math.Round((double)(area1 * (Convert.ToDouble(Wall.mmHeight)/1000)),4);
-			ventHeatLoss = Math.Round((double)(ventHeatLoss * airChanges),4);
-			ventHeatLoss = Math.Round((double)(ventHeatLoss/3600),4);
-			ventHeatLoss = Math.Round((double)(ventHeatLoss * 1.012),4);
-			ventHeatLoss = Math.Round((double)(ventHeatLoss * tempDiff), 4);
-			ventHeatLoss = Math.Round((double)(ventHeatLoss * 1000), 4);
+			double ventHeatLoss = Math.Round(area1 * (Convert.ToDouble(Wall.mmHeight)/1000), 4);
+			ventHeatLoss = Math.Round(ventHeatLoss * airChanges, 4);
+			ventHeatLoss = Math.Round(ventHeatLoss/3600, 4);
+			ventHeatLoss = Math.Round(ventHeatLoss * 1.012, 4);
+			ventHeatLoss = Math.Round(ventHeatLoss * tempDiff, 4);
+			ventHeatLoss = Math.Round(ventHeatLoss * 1000, 4);
 			totalHeatLoss += (int)ventHeatLoss;
 
 			FabricHeatLoss =  FabricHeatLoss + "" + rm.GetString("Air Changes Heat Loss",culture) + ": " + ventHeatLoss + " W)";
@@ -2132,8 +2131,7 @@ namespace IxnoDor
 				{
 					pressureDrop=Convert.ToDouble(wsIxnodor.getPDFactor(targetFlowRate));
 					pressureDrop = Convert.ToDouble( wsIxnodor.getPressureDrop(pressureDrop, nCurrentBasket, nCurrentKitId));
-					double pressureDropMonitor = 0;
-					pressureDropMonitor = pressureDrop;
+					double pressureDropMonitor = pressureDrop;
 					pressureDropMonitor = pressureDropMonitor*100;
 					pressureDrop = pressureDrop * 10;
 					pressureDrop = pressureDrop * 0.0001;

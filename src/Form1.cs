@@ -732,7 +732,7 @@ namespace IxnoDor
 			string localVersion = AssName.Version.Major+"."+AssName.Version.Minor;
 
 			if(culture.ToString()=="fr-FR" || culture.ToString()=="ru-RU" || culture.ToString()=="et-EE" || culture.ToString()=="hu-HU" || culture.ToString()=="sv-SE") {
-				localVersion=localVersion.ToString().Replace(".","");
+				localVersion=localVersion.Replace(".","");
 			}
 
 			decimal localVer = decimal.Round(Convert.ToDecimal(localVersion),2);
@@ -743,7 +743,7 @@ namespace IxnoDor
 				
 				string latestVersion = wsIxnodor.Version();
 				if(culture.ToString()=="fr-FR" || culture.ToString()=="ru-RU" || culture.ToString()=="et-EE" || culture.ToString()=="hu-HU" || culture.ToString()=="sv-SE") {
-					latestVersion=latestVersion.ToString().Replace(".","");
+					latestVersion=latestVersion.Replace(".","");
 				}
 
 				decimal latestVer = decimal.Round(Convert.ToDecimal(latestVersion),2);
@@ -985,7 +985,7 @@ namespace IxnoDor
 							this.templateId = Convert.ToInt32(myform.cboTemplateId.Text.Trim());
 						else
 							this.templateId = 0;
-						this.templateName = myform.txtName.Text.ToString().Trim().Replace("'","''");
+						this.templateName = myform.txtName.Text.Trim().Replace("'","''");
 						this.outsideTemperature = Convert.ToDouble(myform.nudOutsideTemp.Value);
 						this.wallFactor = Convert.ToDouble(myform.nudWalls.Value);
 						this.glazingFactor = Convert.ToDouble(myform.nudGlazing.Value);
@@ -1446,16 +1446,14 @@ namespace IxnoDor
 
 		private void setRoomIsClockwise()
 		{
-			PointF _dp = new PointF(0, 0);
-
-			_dp = walls[0].getPointA();
-			_dp = walls[0].calculatePoint(_dp, 5, walls[0].bearing);
-			_dp = walls[0].calculatePoint(_dp, 5, walls[0].bearing + 90);
+			PointF testPoint = walls[0].getPointA();
+			testPoint = walls[0].calculatePoint(testPoint, 5, walls[0].bearing);
+			testPoint = walls[0].calculatePoint(testPoint, 5, walls[0].bearing + 90);
 
 			PointF[] floor = new PointF[numberOfWalls];
 			for (int i = 0; i < numberOfWalls; i++) floor[i] = walls[i].getPointA();
 
-			roomIsClockwise = walls[0].areaContains(_dp, floor);
+			roomIsClockwise = walls[0].areaContains(testPoint, floor);
 
 			toolBar1.Buttons[6].Enabled = roomIsClockwise;
 			if (!roomIsClockwise) 
@@ -2176,10 +2174,8 @@ namespace IxnoDor
 				}
 				else
 				{
-					double oldAngle = 0;
-					double thisAngle = 0;
-					oldAngle = walls[i-1].getAngles(g);
-					thisAngle = walls[i].getAngles(g);
+					double oldAngle = walls[i-1].getAngles(g);
+					double thisAngle = walls[i].getAngles(g);
 
 					if (oldAngle != 180)
 					{
@@ -2192,9 +2188,8 @@ namespace IxnoDor
 
 					if (thisAngle == 180)
 					{
-						bool bAngle=false;
-						bAngle = walls[i-1].checkPreviousWall(g);
-						if (!bAngle) oldAngle = -1 * oldAngle;
+						bool isInsideCorner = walls[i-1].checkPreviousWall(g);
+						if (!isInsideCorner) oldAngle = -1 * oldAngle;
 					} 
 				
 					walls[i].showAngle(g, oldAngle, thisAngle);
@@ -2257,7 +2252,7 @@ namespace IxnoDor
 			MyDialogResult = saveFileDialog1.ShowDialog();
 			if (MyDialogResult == DialogResult.Cancel) return MyDialogResult;
 
-			currentFilename = saveFileDialog1.FileName.ToString();
+			currentFilename = saveFileDialog1.FileName;
 			setBanner();
 			return MyDialogResult;
 		}
@@ -2308,7 +2303,7 @@ namespace IxnoDor
 				myXmlTextWriter.WriteElementString("floorUvalue", floorUvalue.ToString());
 				myXmlTextWriter.WriteElementString("ceilingUvalue", ceilingUvalue.ToString());
 				myXmlTextWriter.WriteElementString("templateId", templateId.ToString());
-				myXmlTextWriter.WriteElementString("templateName", templateName.ToString());
+				myXmlTextWriter.WriteElementString("templateName", templateName);
 			}
 
 			for(int i =0 ; i < numberOfWalls; i++) 
@@ -2401,7 +2396,7 @@ namespace IxnoDor
 			DialogResult MyDialogResult;
 			MyDialogResult = myform.ShowDialog();
 
-			if (MyDialogResult == DialogResult.OK) flowTemperature = Convert.ToInt32(myform.txtTemperature.Text.ToString());
+			if (MyDialogResult == DialogResult.OK) flowTemperature = Convert.ToInt32(myform.txtTemperature.Text);
 			calculateHeat();
 		}
 
@@ -3037,7 +3032,6 @@ namespace IxnoDor
 						continue;
 					}
 
-					check = "";
 					check = "PreviousSkirt = '" + pSkirt + "' AND ThisSkirt = '" + cSkirt + "' AND JoinAngle > " + rangeMin + " AND JoinAngle < " + rangeMax;
 					if (nSkirt != "") check += " AND NextSkirt = '" + nSkirt + "'";
 
@@ -3147,7 +3141,6 @@ namespace IxnoDor
 						if (myMatz.Tables[0].Rows.Count > 0)
 						{
 							double wallLength = s.mmLength - s.mmCutStart - s.mmCutEnd; 
-							wallLength = wallLength + 0;
 							int nSktNeeded = (int)(wallLength/6000); 
 							int defCut = 20 * nSktNeeded; 
 
@@ -3289,8 +3282,7 @@ namespace IxnoDor
 			{
 				for(int j=0; j<walls[i].numberOfSkirts; j++)
 				{ 
-					Skirt _ts = walls[i].skirts[j]; 
-					_ts.drawLabel(g);  
+					walls[i].skirts[j].drawLabel(g);  
 				} 
 			} 
 
@@ -3301,10 +3293,10 @@ namespace IxnoDor
 			g.Dispose(); 
 
 			// convert to bytes 
-			MemoryStream _ms1 = new MemoryStream(); 
-			bmp.Save(_ms1, ImageFormat.Jpeg); 
-			byte[] imageData = _ms1.ToArray(); 
-			_ms1.Close();
+			MemoryStream imageStream = new MemoryStream(); 
+			bmp.Save(imageStream, ImageFormat.Jpeg); 
+			byte[] imageData = imageStream.ToArray(); 
+			imageStream.Close();
 			bmp.Dispose();
 
 			// convert to string 
@@ -3618,11 +3610,11 @@ namespace IxnoDor
 				currentMousePoint.X=e.X;
 				if (lastMouseDownPoint.X > 0 && lastMouseDownPoint.Y > 0) 
 				{
-					double angle60degree = Math.Abs(currentMousePoint.X - lastMouseDownPoint.X);
-					double angle30degree = Math.Abs(currentMousePoint.Y - lastMouseDownPoint.Y);
-					if (angle60degree < 0.05 * angle30degree) 
+					double xDistance = Math.Abs(currentMousePoint.X - lastMouseDownPoint.X);
+					double yDistance = Math.Abs(currentMousePoint.Y - lastMouseDownPoint.Y);
+					if (xDistance < 0.05 * yDistance) 
 						currentMousePoint.X = lastMouseDownPoint.X;
-					if (angle30degree < 0.05 * angle60degree) 
+					if (yDistance < 0.05 * xDistance) 
 						currentMousePoint.Y = lastMouseDownPoint.Y;
 				}
 				if (shiftKeyIsDown && lastMouseDownPoint.X > 0 && lastMouseDownPoint.Y > 0) 
@@ -3714,8 +3706,7 @@ namespace IxnoDor
 						if (numberOfWalls > 2)
 						{
 							PointF thismousepoint = new PointF(e.X, e.Y);
-							PointF firstPoint = new PointF(0,0);
-							firstPoint = walls[0].getPointA();
+							PointF firstPoint = walls[0].getPointA();
 							double mouseDist = Math.Sqrt( ((thismousepoint.X - firstPoint.X)*(thismousepoint.X - firstPoint.X)) + ((thismousepoint.Y - firstPoint.Y)*(thismousepoint.Y - firstPoint.Y)) );
 							roomIsClosed = (mouseDist<30);
 						}
@@ -3738,9 +3729,8 @@ namespace IxnoDor
 								panel1.Refresh();
 								if (adjustBy != 0) 
 								{
-									PointF fadjustBy = new PointF(0,0);
-									fadjustBy = walls[numberOfWalls-1].calculatePoint(walls[numberOfWalls-1].getPointA(), adjustBy/10, walls[numberOfWalls-1].getBearing());
-									walls[0].setPointA(fadjustBy);
+									PointF adjustedPoint = walls[numberOfWalls-1].calculatePoint(walls[numberOfWalls-1].getPointA(), adjustBy/10, walls[numberOfWalls-1].getBearing());
+									walls[0].setPointA(adjustedPoint);
 									createWalls();
 									panel1.Refresh();
 								}
@@ -3806,15 +3796,14 @@ namespace IxnoDor
 										double adjustBy = walls[i].showDetails(false);
 										if (adjustBy != 0) 
 										{
-											PointF fadjustBy = new PointF(0,0);
-											fadjustBy = walls[i].calculatePoint(walls[i].getPointA(), adjustBy/10, walls[i].getBearing());
+											PointF adjustedPoint = walls[i].calculatePoint(walls[i].getPointA(), adjustBy/10, walls[i].getBearing());
 											if(i == numberOfWalls-1) 
 											{
-												walls[0].setPointA(fadjustBy); 
+												walls[0].setPointA(adjustedPoint); 
 											} 
 											else
 											{
-												walls[i+1].setPointA(fadjustBy); 
+												walls[i+1].setPointA(adjustedPoint); 
 											}
 											createWalls();
 										} 
@@ -4102,13 +4091,13 @@ namespace IxnoDor
 		#region utility functions
 		private string apostropheCheck(string s) 
 		{
-			string _n = "";
+			string escaped = "";
 			for (int i = 0; i < s.Length; i++) 
 			{
-				if (s[i] == '\'') _n = _n + s[i];
-				_n = _n + s[i];
+				if (s[i] == '\'') escaped = escaped + s[i];
+				escaped = escaped + s[i];
 			}
-			return _n;
+			return escaped;
 		}
 
 		private string generatePassword()

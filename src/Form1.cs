@@ -2879,58 +2879,58 @@ namespace IxnoDor
 			for(int i =0 ; i < numberOfWalls; i++) 
 			{
 				Wall w = walls[i];
-				Wall _pw;
-				if (i == 0) _pw =walls[numberOfWalls-1]; else _pw =walls[i-1];
-				Wall _nw;
-				if (i == numberOfWalls-1)  _nw =walls[0]; else _nw =walls[i+1];
+				Wall previousWall;
+				if (i == 0) previousWall =walls[numberOfWalls-1]; else previousWall =walls[i-1];
+				Wall nextWall;
+				if (i == numberOfWalls-1)  nextWall =walls[0]; else nextWall =walls[i+1];
 
-				Skirt ps = _pw.skirts[_pw.numberOfSkirts-1];
+				Skirt currentSkirt = previousWall.skirts[previousWall.numberOfSkirts-1];
 				
 				for (int j = 0; j < w.numberOfSkirts; j++) 
 				{
-					Skirt s = ps;
-					ps = w.skirts[j];
-					Skirt ns;
+					Skirt previousSkirt = currentSkirt;
+					currentSkirt = w.skirts[j];
+					Skirt nextSkirt;
 					
 					double angle;
-					if (j == 0) angle = getAngle(_pw, w, floor); else angle = 180;
+					if (j == 0) angle = getAngle(previousWall, w, floor); else angle = 180;
 
-					string pSkirt = s.skirtType.ToString();
-					string cSkirt = ps.skirtType.ToString();
+					string pSkirt = previousSkirt.skirtType.ToString();
+					string cSkirt = currentSkirt.skirtType.ToString();
 					string nSkirt = "";
 
 					if (pSkirt == "bridgedGap")
 					{
 						pSkirt = "Gap";
-						if (s.mmLength < 1000) pSkirt = "bridgedGap1m";
-						if (s.mmLength >= 1000 && s.mmLength < 2000) pSkirt = "bridgedGap2m";
-						if (s.mmLength >= 2000 && s.mmLength < 4000) pSkirt = "bridgedGap4m";
+						if (previousSkirt.mmLength < 1000) pSkirt = "bridgedGap1m";
+						if (previousSkirt.mmLength >= 1000 && previousSkirt.mmLength < 2000) pSkirt = "bridgedGap2m";
+						if (previousSkirt.mmLength >= 2000 && previousSkirt.mmLength < 4000) pSkirt = "bridgedGap4m";
 					}
 					if (pSkirt == "ARCHGap")
 					{
 						pSkirt = "Gap";
-						if (s.mmLength <= 920) pSkirt = "ARCHSingle";
-						if (s.mmLength > 920 && s.mmLength <= 1970) pSkirt = "ARCHDouble";
-						if (s.mmLength > 1970) pSkirt = "ARCHSpecial";
+						if (previousSkirt.mmLength <= 920) pSkirt = "ARCHSingle";
+						if (previousSkirt.mmLength > 920 && previousSkirt.mmLength <= 1970) pSkirt = "ARCHDouble";
+						if (previousSkirt.mmLength > 1970) pSkirt = "ARCHSpecial";
 					}
 					if (cSkirt == "bridgedGap")
 					{
 						cSkirt = "Gap";
-						if (ps.mmLength < 1000) cSkirt = "bridgedGap1m";
-						if (ps.mmLength >= 1000 && ps.mmLength < 2000) cSkirt = "bridgedGap2m";
-						if (ps.mmLength >= 2000 && ps.mmLength < 4000) cSkirt = "bridgedGap4m";
+						if (currentSkirt.mmLength < 1000) cSkirt = "bridgedGap1m";
+						if (currentSkirt.mmLength >= 1000 && currentSkirt.mmLength < 2000) cSkirt = "bridgedGap2m";
+						if (currentSkirt.mmLength >= 2000 && currentSkirt.mmLength < 4000) cSkirt = "bridgedGap4m";
 					}
 					if (cSkirt == "ARCHGap")
 					{
 						cSkirt = "Gap";
-						if (ps.mmLength <= 920) cSkirt = "ARCHSingle";
-						if (ps.mmLength > 920 && ps.mmLength <= 1970) cSkirt = "ARCHDouble";
-						if (ps.mmLength > 1970) cSkirt = "ARCHSpecial";
+						if (currentSkirt.mmLength <= 920) cSkirt = "ARCHSingle";
+						if (currentSkirt.mmLength > 920 && currentSkirt.mmLength <= 1970) cSkirt = "ARCHDouble";
+						if (currentSkirt.mmLength > 1970) cSkirt = "ARCHSpecial";
 					}
 
 					if (pSkirt == "ordinarySkirt") 
 					{
-						if (s.isActive)
+						if (previousSkirt.isActive)
 						{
 							pSkirt = "Active";
 						}
@@ -2941,7 +2941,7 @@ namespace IxnoDor
 					}
 					if (cSkirt == "ordinarySkirt") 
 					{
-						if (ps.isActive) 
+						if (currentSkirt.isActive) 
 						{
 							cSkirt = "Active";
 						}
@@ -2955,18 +2955,18 @@ namespace IxnoDor
 
 					if (cSkirt.StartsWith("TRV"))
 					{
-						if (j == w.numberOfSkirts-1) ns = _nw.skirts[0]; else ns = w.skirts[j+1];
-						nSkirt = ns.skirtType.ToString();
+						if (j == w.numberOfSkirts-1) nextSkirt = nextWall.skirts[0]; else nextSkirt = w.skirts[j+1];
+						nSkirt = nextSkirt.skirtType.ToString();
 						if (nSkirt == "bridgedGap")
 						{
 							nSkirt = "Gap";
-							if (ns.mmLength < 1000) nSkirt = "bridgedGap1m";
-							if (ns.mmLength >= 1000 && ns.mmLength < 2000) nSkirt = "bridgedGap2m";
-							if (ns.mmLength >= 2000 && ns.mmLength < 4000) nSkirt = "bridgedGap4m";
+							if (nextSkirt.mmLength < 1000) nSkirt = "bridgedGap1m";
+							if (nextSkirt.mmLength >= 1000 && nextSkirt.mmLength < 2000) nSkirt = "bridgedGap2m";
+							if (nextSkirt.mmLength >= 2000 && nextSkirt.mmLength < 4000) nSkirt = "bridgedGap4m";
 						}
 						if (nSkirt == "ordinarySkirt")
 						{
-							if (ns.isActive)
+							if (nextSkirt.isActive)
 							{
 								nSkirt = "Active";
 							}
@@ -2979,17 +2979,17 @@ namespace IxnoDor
 					}
 					if (cSkirt.StartsWith("ARCH"))
 					{
-						if (j == w.numberOfSkirts-1) ns = _nw.skirts[0]; else ns = w.skirts[j+1];
-						nSkirt = ns.skirtType.ToString();
+						if (j == w.numberOfSkirts-1) nextSkirt = nextWall.skirts[0]; else nextSkirt = w.skirts[j+1];
+						nSkirt = nextSkirt.skirtType.ToString();
 						if (nSkirt == "ARCHGap")
 						{
-							if (ns.mmLength <= 920) cSkirt = "ARCHSingle";
-							if (ns.mmLength > 920 && ns.mmLength <= 1970) cSkirt = "ARCHDouble";
-							if (ns.mmLength > 1970) cSkirt = "ARCHSpecial";
+							if (nextSkirt.mmLength <= 920) cSkirt = "ARCHSingle";
+							if (nextSkirt.mmLength > 920 && nextSkirt.mmLength <= 1970) cSkirt = "ARCHDouble";
+							if (nextSkirt.mmLength > 1970) cSkirt = "ARCHSpecial";
 						}
 						if (nSkirt == "ordinarySkirt")
 						{
-							if (ns.isActive)
+							if (nextSkirt.isActive)
 							{
 								nSkirt = "Active";
 							}
@@ -3003,11 +3003,11 @@ namespace IxnoDor
 
 					if (cSkirt.StartsWith("NoTRV"))
 					{
-						if (j == w.numberOfSkirts-1) ns = _nw.skirts[0]; else ns = w.skirts[j+1];
-						nSkirt = ns.skirtType.ToString();
+						if (j == w.numberOfSkirts-1) nextSkirt = nextWall.skirts[0]; else nextSkirt = w.skirts[j+1];
+						nSkirt = nextSkirt.skirtType.ToString();
 						if (nSkirt == "ordinarySkirt")
 						{
-							if (ns.isActive)
+							if (nextSkirt.isActive)
 							{
 								nSkirt = "Active";
 							}
@@ -3019,10 +3019,10 @@ namespace IxnoDor
 						if (nSkirt == "deadSkirt") nSkirt = "Inactive";
 					}
 
-					s.mmCutEnd = 0;
-					ps.mmCutStart = 0;
+					previousSkirt.mmCutEnd = 0;
+					currentSkirt.mmCutStart = 0;
 					partId++;
-					ps.skirtID = partId.ToString();
+					currentSkirt.skirtID = partId.ToString();
 
 					int rangeMin = (int)(angle-3);
 					int rangeMax = (int)(angle+3);
@@ -3046,8 +3046,8 @@ namespace IxnoDor
 
 					if (myRes.Tables[0].Rows.Count > 0) 
 					{
-						s.mmCutEnd = Convert.ToInt32(myRes.Tables[0].Rows[0]["PreviousSkirtEndCutoff"].ToString());
-						ps.mmCutStart = Convert.ToInt32(myRes.Tables[0].Rows[0]["NextSkirtStartCutoff"].ToString());
+						previousSkirt.mmCutEnd = Convert.ToInt32(myRes.Tables[0].Rows[0]["PreviousSkirtEndCutoff"].ToString());
+						currentSkirt.mmCutStart = Convert.ToInt32(myRes.Tables[0].Rows[0]["NextSkirtStartCutoff"].ToString());
 						for (int k=1; k<=7; k++)
 						{
 							string partNo=myRes.Tables[0].Rows[0]["MaterialCode"+k.ToString()].ToString();
@@ -3105,20 +3105,18 @@ namespace IxnoDor
 
 			for(int i=0 ; i < numberOfWalls ; i++) 
 			{
-				Wall w = walls[i]; 
 				for (int j = 0; j < walls[i].numberOfSkirts; j++) 
 				{ 
 					int adjSkt=0;
 					Skirt s = walls[i].skirts[j];
-					Skirt ss = w.skirts[j];
 					
 					if (s.skirtType == SkirtType.deadSkirt || s.skirtType == SkirtType.ordinarySkirt)
 					{
-						if (!ss.isActive && currentSkirtingOption == "NONE")
+						if (!s.isActive && currentSkirtingOption == "NONE")
 						{
 							myMatz.Clear();
 						} 
-						else if (!ss.isActive && currentSkirtingOption == "MDF")
+						else if (!s.isActive && currentSkirtingOption == "MDF")
 						{ 
 							if ((currentProfileCode == "LT" && (currentFinishCode=="CW" || currentFinishCode=="VY" || currentFinishCode=="CB")) || (currentProfileCode == "OG" && (currentFinishCode=="CW" || currentFinishCode=="VY")) || (currentProfileCode == "TS" && (currentFinishCode=="CW" || currentFinishCode=="PO")) || (currentProfileCode == "PR" && (currentFinishCode=="CW" || currentFinishCode=="VY")) || (currentProfileCode == "BM" && (currentFinishCode=="CW" || currentFinishCode=="VY")) || (currentProfileCode == "BM3" && (currentFinishCode=="CW" || currentFinishCode=="VY")) || (currentProfileCode == "EC" && (currentFinishCode=="CW" || currentFinishCode=="VY")) || (currentProfileCode == "EC3" && (currentFinishCode=="CW" || currentFinishCode=="VY")) || (currentProfileCode == "EC4" && (currentFinishCode=="CW" || currentFinishCode=="VY")))
 							{
@@ -3188,7 +3186,7 @@ namespace IxnoDor
 										MessageBox.Show("Error While Adding Unrecognised Scenario "+ex.Message);
 									}
 								}
-								if (!(currentSkirtingOption == "MDF" && !ss.isActive))
+								if (!(currentSkirtingOption == "MDF" && !s.isActive))
 								{
 									if (x < nSktNeeded)   // a joint between this length and the next
 									{
@@ -3238,7 +3236,7 @@ namespace IxnoDor
 								}
 							}
 						}
-						else if (!ss.isActive && currentSkirtingOption == "NONE")
+						else if (!s.isActive && currentSkirtingOption == "NONE")
 						{
 							check="INSERT INTO tblComponents (KitID, ProductID, Quantity, Notes, Location, NotRequired) VALUES (" + kitID + ", " + 1843 + ", " + 0 + ", '" + rm.GetString("- Skirting not selected",culture) + "', " + s.skirtID.ToString() + ", 1)"; 
 							wsIxnodor.ExecuteNonQuery(ReverseString(check));

@@ -182,7 +182,7 @@ namespace IxnoDor
 
 		Font TheFont = new Font("Trebuchet MS", 10);
 		private int startY=0;
-		private int endY=0;
+		private int levelHeight=0;
 
 		/// <summary>
 		/// The slider's own range is 0–100, so dragging past 35–75 snaps back here. Setting the
@@ -212,8 +212,7 @@ namespace IxnoDor
 			}
 			else
 			{
-				int thisIndex = input.IndexOf("-");
-				if (thisIndex == -1) 
+				if (input.IndexOf("-") == -1) 
 					if (!IsNumeric(input))  input = "0";
 					else if (Convert.ToInt32(input) > 75) input = "75";
 					else if (Convert.ToInt32(input) < 35 && input.Length > 1) input = "35";
@@ -261,8 +260,8 @@ namespace IxnoDor
 			// rounds halves to even, so 50.5 becomes 50.
 			int per  = 100 - Convert.ToInt32 (txtTemperature.Text.Trim());
 			startY = 25 + Convert.ToInt32 (per * 2.02);
-			endY =250 - Convert.ToInt32 (per * 1.85);
-			FillLevel (startY,endY);
+			levelHeight =250 - Convert.ToInt32 (per * 1.85);
+			FillLevel (startY,levelHeight);
 		}
 		private void DrawTube()
 		{
@@ -282,43 +281,43 @@ namespace IxnoDor
 
 			// With the 306-pixel client height, nHeight is 238, so one °F is about 1.12 px and one
 			// °C about 2.02 px.
-			float zoomC = nHeight / (float)212;
+			float pixelsPerDegree = nHeight / 212f;
 			for (int c=0; c < 212; c+=5)	//F
 			{
-				g.DrawLine(Pens.Black, Centre+8, ClientRectangle.Height-42-(c*zoomC), Centre+15, ClientRectangle.Height-42-(c*zoomC));
+				g.DrawLine(Pens.Black, Centre+8, ClientRectangle.Height-42-(c*pixelsPerDegree), Centre+15, ClientRectangle.Height-42-(c*pixelsPerDegree));
 				if (c%25 ==0)
 				{
-					g.DrawLine(Pens.Navy, Centre+8, ClientRectangle.Height-42-(c*zoomC), Centre+25, ClientRectangle.Height-42-(c*zoomC));
-					g.DrawString(c.ToString(), TheFont, Brushes.Navy, Centre+25, ClientRectangle.Height-52-(c*zoomC), new StringFormat());
+					g.DrawLine(Pens.Navy, Centre+8, ClientRectangle.Height-42-(c*pixelsPerDegree), Centre+25, ClientRectangle.Height-42-(c*pixelsPerDegree));
+					g.DrawString(c.ToString(), TheFont, Brushes.Navy, Centre+25, ClientRectangle.Height-52-(c*pixelsPerDegree), new StringFormat());
 				}
 				// 210 is the loop's last step; the unit label sits 12 units above it.
-				if (c == 210) g.DrawString("F°".ToString(), TheFont, Brushes.Navy, Centre+25, ClientRectangle.Height-52-((c+12)*zoomC), new StringFormat());
+				if (c == 210) g.DrawString("F°", TheFont, Brushes.Navy, Centre+25, ClientRectangle.Height-52-((c+12)*pixelsPerDegree), new StringFormat());
 			}
 			// Draw marks and scale - C
-			zoomC = nHeight / (float)118;
+			pixelsPerDegree = nHeight / 118f;
 			// c runs 0–118 and is labelled c-18, so the C scale covers -18 to 100 °C. This lines
 			// up with 0 °F (about -17.8 °C) and 212 °F (100 °C) on the F scale. The remainder of a
 			// negative c-18 is still 0 on multiples, so ticks at -15, -10 and -5 are drawn too.
 			for (int c=0; c <= 118; c++)	//Celcius
 			{
-				if((c-18)%5==0) g.DrawLine(Pens.Black, Centre-8, ClientRectangle.Height-42-(c*zoomC), Centre-16, ClientRectangle.Height-42-(c*zoomC));
+				if((c-18)%5==0) g.DrawLine(Pens.Black, Centre-8, ClientRectangle.Height-42-(c*pixelsPerDegree), Centre-16, ClientRectangle.Height-42-(c*pixelsPerDegree));
 				if((c-18)%25 ==0)
 				{
-					g.DrawLine(Pens.Navy, Centre-8, ClientRectangle.Height-42-(c*zoomC), Centre-25, ClientRectangle.Height-42-(c*zoomC));
-					g.DrawString((c-18).ToString(), TheFont, Brushes.Navy, Centre-48, ClientRectangle.Height-51-(c*zoomC), new StringFormat());
+					g.DrawLine(Pens.Navy, Centre-8, ClientRectangle.Height-42-(c*pixelsPerDegree), Centre-25, ClientRectangle.Height-42-(c*pixelsPerDegree));
+					g.DrawString((c-18).ToString(), TheFont, Brushes.Navy, Centre-48, ClientRectangle.Height-51-(c*pixelsPerDegree), new StringFormat());
 				}
 				if (c == 0)
 				{
-					g.DrawLine(Pens.Navy, Centre-8, ClientRectangle.Height-42-(c*zoomC), Centre-25, ClientRectangle.Height-42-(c*zoomC));
-					g.DrawString("-18".ToString(), TheFont, Brushes.Navy, Centre-48, ClientRectangle.Height-51-(c*zoomC), new StringFormat());
+					g.DrawLine(Pens.Navy, Centre-8, ClientRectangle.Height-42-(c*pixelsPerDegree), Centre-25, ClientRectangle.Height-42-(c*pixelsPerDegree));
+					g.DrawString("-18", TheFont, Brushes.Navy, Centre-48, ClientRectangle.Height-51-(c*pixelsPerDegree), new StringFormat());
 				}
-				if (c == 118) g.DrawString("C°".ToString(), TheFont, Brushes.Navy, Centre-48, ClientRectangle.Height-51-((c+7)*zoomC), new StringFormat());
+				if (c == 118) g.DrawString("C°", TheFont, Brushes.Navy, Centre-48, ClientRectangle.Height-51-((c+7)*pixelsPerDegree), new StringFormat());
 
 			}
 			tubePen.Dispose();
 			g.Dispose();
 		}
-		private void FillLevel(int y1, int y2)
+		private void FillLevel(int top, int height)
 		{
 			Graphics g=CreateGraphics();
 			Brush brush;
@@ -337,8 +336,7 @@ namespace IxnoDor
 			if (Convert.ToInt32 (txtTemperature.Text.Trim()) >= 65) brush = new SolidBrush (Color.Red);
 			else if (Convert.ToInt32 (txtTemperature.Text.Trim()) < 65 && Convert.ToInt32 (txtTemperature.Text.Trim()) >=40) brush = new SolidBrush (Color.Yellow);
 			else brush = new SolidBrush (Color.Green);
-			// y2 is passed as the rectangle's height, not its bottom edge.
-			g.FillRectangle (brush, Centre-7, y1, 14, y2);
+			g.FillRectangle (brush, Centre-7, top, 14, height);
 			g.FillPie(brush, Centre-17, ClientRectangle.Height -37, 34,34, 0,360);
 			brush.Dispose();
 			g.Dispose();

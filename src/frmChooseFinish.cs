@@ -103,9 +103,9 @@ namespace IxnoDor {
 			
 			if (culture.ToString() == "nl-NL") {
 				
-				currencyRate = new decimal(887, 0, 0, false, 2);
+				currencyRate = 1.75M;
 				strCurrencySymbol = "€";
-				linearMetreCost = new decimal(175, 0, 0, false, 2);
+				linearMetreCost = 8.87M;
 			}
 					
 			foreach (DataRow drFinish in priceList.Tables[0].Rows) {
@@ -118,13 +118,11 @@ namespace IxnoDor {
 					strCurrencySymbol = "€";
 					strKitFinishName = rm.GetString(strKitFinishName, culture);
 					
-					currencyPrice = linearMetreCost * currencyPrice + ((currencyRate / 100) * currencyPrice);
+					currencyPrice = currencyRate * currencyPrice + ((linearMetreCost / 100) * currencyPrice);
 				}
 				else {
 					strCurrencySymbol = "£";
-					strKitFinishName = strKitFinishName;
 					
-					currencyPrice = currencyPrice;
 				}
 				
 				cboFinish.Items.Add(strKitFinishName + " " + strCurrencySymbol + currencyPrice.ToString("0.00") + " /m");
@@ -437,10 +435,10 @@ namespace IxnoDor {
 				cboSkirting.Visible = true;
 				DataSet ds = wsIxnodor.getSkirtingPrices(sql);
 				if (ds.Tables[0].Rows.Count > 0) {
-					decimal linearMetreCost = new decimal(887, 0, 0, false, 2);
-					decimal currencyRate = new decimal(175, 0, 0, false, 2);
+					decimal linearMetreCost = 8.87M;
+					decimal currencyRate = 1.75M;
 					string strCurrencySymbol = "£";
-					int skirtingIncrement = 0;
+					int rowIndex = 0;
 					
 					if (
 						(skirtingprefix == "ULT" && (skirtingfinish == "CW" || skirtingfinish == "VY" || skirtingfinish == "CB")) ||
@@ -462,28 +460,26 @@ namespace IxnoDor {
 							strCurrencySymbol = "€";
 						}
 						else {
-							totalCost = totalCost;
 							strCurrencySymbol = "£";
 						}
 						
 						lblCutToLengthMDF.Text = strCurrencySymbol + totalCost.ToString("0.00") + " /m";
-						skirtingIncrement = 1;
+						rowIndex = 1;
 					} else {
 						lblMDF.Text = "";
 						lblCutToLengthMDF.Text = "";
-						skirtingIncrement = 0;
+						rowIndex = 0;
 					}
 					
 					lblm.Text = rm.GetString("Made-to-Measure (Factory Cut) Skirting Price", culture);
 					
-					totalCost = Convert.ToDecimal(ds.Tables[0].Rows[skirtingIncrement][0].ToString());
+					totalCost = Convert.ToDecimal(ds.Tables[0].Rows[rowIndex][0].ToString());
 					if (culture.ToString() == "nl-NL") {
 						
 						totalCost = (currencyRate * totalCost + (linearMetreCost / 100) * totalCost);
 						strCurrencySymbol = "€";
 					}
 					else {
-						totalCost = totalCost;
 						strCurrencySymbol = "£";
 					}
 					
@@ -491,17 +487,16 @@ namespace IxnoDor {
 
 					lblDescription.Text = rm.GetString("Standard Lengths - DIY Cut on Site", culture);
 					
-					skirtingIncrement = skirtingIncrement + 1;
+					rowIndex = rowIndex + 1;
 					lbl3.Text  = rm.GetString("3M Length Price:", culture);
 					
-					totalCost = Convert.ToDecimal(ds.Tables[0].Rows[skirtingIncrement][0].ToString());
+					totalCost = Convert.ToDecimal(ds.Tables[0].Rows[rowIndex][0].ToString());
 					if (culture.ToString() == "nl-NL") {
 						
 						totalCost = (currencyRate * totalCost + (linearMetreCost / 100) * totalCost);
 						strCurrencySymbol = "€";
 					}
 					else {
-						totalCost = totalCost;
 						strCurrencySymbol = "£";
 					}
 					
@@ -509,17 +504,16 @@ namespace IxnoDor {
 					totalCost = totalCost / 3;
 					lblThreeMetre.Text = lblThreeMetre.Text + " -- (" + strCurrencySymbol + totalCost.ToString("0.00") + " /m)";
 					
-					skirtingIncrement = skirtingIncrement + 1;
+					rowIndex = rowIndex + 1;
 					lbl6.Text  = rm.GetString("6M Length Price:", culture);
 					
-					totalCost = Convert.ToDecimal(ds.Tables[0].Rows[skirtingIncrement][0].ToString());
+					totalCost = Convert.ToDecimal(ds.Tables[0].Rows[rowIndex][0].ToString());
 					if (culture.ToString() == "nl-NL") {
 						
 						totalCost = (currencyRate * totalCost + (linearMetreCost / 100) * totalCost);
 						strCurrencySymbol = "€";
 					}
 					else {
-						totalCost = totalCost;
 						strCurrencySymbol = "£";
 					}
 					

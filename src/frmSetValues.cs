@@ -670,7 +670,7 @@ namespace IxnoDor
 							nudAirChange.Value=System.Convert.ToDecimal(myDs.Tables[0].Rows[0][6].ToString());
 							nudFloor.Value=System.Convert.ToDecimal(myDs.Tables[0].Rows[0][7].ToString());
 							nudCeiling.Value=System.Convert.ToDecimal(myDs.Tables[0].Rows[0][8].ToString());
-							cboTemplateId.Text=System.Convert.ToString(myDs.Tables[0].Rows[0][9].ToString());
+							cboTemplateId.Text=myDs.Tables[0].Rows[0][9].ToString();
 						}
 						else{
 							resetValues();
@@ -750,7 +750,7 @@ namespace IxnoDor
 						nudAirChange.Value = System.Convert.ToDecimal(ds.Tables[0].Rows[0][6].ToString());
 						nudFloor.Value = System.Convert.ToDecimal(ds.Tables[0].Rows[0][7].ToString());
 						nudCeiling.Value = System.Convert.ToDecimal(ds.Tables[0].Rows[0][8].ToString());
-						cboTemplateId.Text= System.Convert.ToString(ds.Tables[0].Rows[0][9].ToString());
+						cboTemplateId.Text= ds.Tables[0].Rows[0][9].ToString();
 					}
 					else {
 						resetValues();

@@ -164,7 +164,7 @@ namespace IxnoDor
 		private System.Windows.Forms.PictureBox doorIllustrationConnectedArc;
 		private System.Windows.Forms.PictureBox patioIllustrationConnectedArc;
 
-		public frmAperture(int measuredLength, int measuredHeight, int measuredOffset, int min, int max, ApertureType aType, double bearing, bool isNew, bool hasDoorKit, bool isClockwise, bool miss_next, bool is15mm, bool hasArchitraveKit, bool noTRV)
+		public frmAperture(int measuredLength, int measuredHeight, int measuredOffset, int min, int max, ApertureType aType, double bearing, bool isNew, bool hasDoorKit, bool isClockwise, bool missNext, bool is15mm, bool hasArchitraveKit, bool noTRV)
 		{
 			
 			adjustCulture();
@@ -176,8 +176,8 @@ namespace IxnoDor
 			if (measuredLength < 100)
 				this.mmLength.Value = 100;
 			else
-				this.mmLength.Value = (decimal)measuredLength;
-			this.mmHeight.Value = (decimal)measuredHeight;
+				this.mmLength.Value = measuredLength;
+			this.mmHeight.Value = measuredHeight;
 			// The offset range is ten times the min and max passed in. For example, min 25 and max
 			// 280 give 250..3000, which replaces the designer's 2000..3000 range. The offset is
 			// clamped into this range next because NumericUpDown.Value throws outside
@@ -186,20 +186,20 @@ namespace IxnoDor
 			this.mmOffset.Minimum = (decimal)min * 10;
 
 			// doorway could be passed with a centre position crossing a whole wall - reduces offset range
-			if ((decimal)measuredOffset>this.mmOffset.Maximum)
+			if (measuredOffset>this.mmOffset.Maximum)
 				this.mmOffset.Value = this.mmOffset.Maximum;
-			else if ((decimal)measuredOffset<this.mmOffset.Minimum)
+			else if (measuredOffset<this.mmOffset.Minimum)
 				this.mmOffset.Value = this.mmOffset.Minimum;
 			else
-				this.mmOffset.Value = (decimal)measuredOffset;
+				this.mmOffset.Value = measuredOffset;
 
 			this.optArchway.Checked = aType == ApertureType.arch;
 			this.optDoor.Checked = aType == ApertureType.door;
 			this.optWindow.Checked = aType == ApertureType.window;
 			this.optPatio.Checked = aType == ApertureType.patiodoor;
 
-			this.chkMiss.Checked = miss_next;
-			// Hidden, but it still holds miss_next, so a caller reading chkMiss.Checked gets that
+			this.chkMiss.Checked = missNext;
+			// Hidden, but it still holds missNext, so a caller reading chkMiss.Checked gets that
 			// value back.
 			this.chkMiss.Visible = false;
 
@@ -253,7 +253,7 @@ namespace IxnoDor
 					this.Width = 384;
 					this.Height = 568;
 					if (measuredLength!=0)
-						this.mmLength.Value = (decimal)measuredLength;
+						this.mmLength.Value = measuredLength;
 					else	
 						this.mmLength.Value = 1800;
 
@@ -347,7 +347,7 @@ namespace IxnoDor
 					this.Width = 384;
 					this.Height = 568;
 					if (measuredLength!=0)
-						this.mmLength.Value = (decimal)measuredLength;
+						this.mmLength.Value = measuredLength;
 					else
 						this.mmLength.Value = 800;
 					
@@ -439,7 +439,7 @@ namespace IxnoDor
 					this.Width = 384;
 					this.Height = 568;
 					if (measuredLength!=0)
-						this.mmLength.Value = (decimal)measuredLength;
+						this.mmLength.Value = measuredLength;
 					else
 						this.mmLength.Value = 1800;
 
@@ -525,7 +525,7 @@ namespace IxnoDor
 					// client size.
 					this.Text = rm.GetString("Window", culture);
 					if (measuredLength!=0)
-						this.mmLength.Value = (decimal)measuredLength;
+						this.mmLength.Value = measuredLength;
 					else
 						this.mmLength.Value = 1000;
 					this.setControls(false);
@@ -650,14 +650,14 @@ namespace IxnoDor
 		/// Shows or hides the TRV question with its Yes/No pair and both direction groups together.
 		/// Callers that want only one direction group hide the other afterwards.
 		/// </summary>
-		private void setControls(bool bVal)
+		private void setControls(bool visible)
 		{
-			this.groupBox3.Visible = bVal;
-			this.groupBoxFeed.Visible = bVal;
-			this.label6.Visible = bVal;
-			this.labelFeed.Visible = bVal;
-			this.optFeedYes.Visible = bVal;
-			this.optFeedNo.Visible = bVal;
+			this.groupBox3.Visible = visible;
+			this.groupBoxFeed.Visible = visible;
+			this.label6.Visible = visible;
+			this.labelFeed.Visible = visible;
+			this.optFeedYes.Visible = visible;
+			this.optFeedNo.Visible = visible;
 		}
 
 		private System.ComponentModel.Container components = null;

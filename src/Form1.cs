@@ -2869,7 +2869,7 @@ namespace IxnoDor
 			DataSet myRes = null;
 			DataSet myMatz = new DataSet();
 			myMatz.Tables.Add();
-			string o = "";
+			string unmatchedCodes = "";
 			string check = "";
 
 			int partId = 0;
@@ -3076,13 +3076,13 @@ namespace IxnoDor
 								}
 								else if (partNo == "VFK")
 								{
-									o = o + "test1 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + currentProfileCode + currentFinishCode + "'\n";
+									unmatchedCodes = unmatchedCodes + "test1 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + currentProfileCode + currentFinishCode + "'\n";
 								}
 								else 
 								{
 									if (partNo == "STHK15" && this.is15mm==false) partNo = "STHK16";
-									if (currentProfileCode == "LT") o = o + "test1 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + "U" + currentProfileCode + currentFinishCode + "'\n"; 
-									else o = o + "test1 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + currentProfileCode + currentFinishCode + "'\n"; 
+									if (currentProfileCode == "LT") unmatchedCodes = unmatchedCodes + "test1 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + "U" + currentProfileCode + currentFinishCode + "'\n"; 
+									else unmatchedCodes = unmatchedCodes + "test1 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + currentProfileCode + currentFinishCode + "'\n"; 
 								}
 							}
 						}
@@ -3151,7 +3151,7 @@ namespace IxnoDor
 							else
 								notes = "(Wall length " + s.mmLength.ToString() + "mm" + "/Cut length " + wallLength.ToString() + "mm)"; 
 						
-							string check1 = "";
+							string insertSql = "";
 							object skirtProductID = myMatz.Tables[0].Rows[0]["ProductID"];
 							for (int x=0; x<nSktNeeded+1; x++)
 							{
@@ -3165,8 +3165,8 @@ namespace IxnoDor
 											pieceLength = pieceLength + 0.5;
 											pieceLength = Math.Round(pieceLength);
 										}
-										check1="INSERT INTO tblComponents (KitID, ProductID, Quantity, Notes, Location) VALUES (" + kitID +            ", "              + skirtProductID +            ", "              + pieceLength.ToString().Replace(",",".") + ", '"              + notes + "', "              + s.skirtID.ToString() +            ")";
-										wsIxnodor.ExecuteNonQuery(ReverseString(check1));
+										insertSql="INSERT INTO tblComponents (KitID, ProductID, Quantity, Notes, Location) VALUES (" + kitID +            ", "              + skirtProductID +            ", "              + pieceLength.ToString().Replace(",",".") + ", '"              + notes + "', "              + s.skirtID.ToString() +            ")";
+										wsIxnodor.ExecuteNonQuery(ReverseString(insertSql));
 									}
 									catch (Exception ex)
 									{
@@ -3178,8 +3178,8 @@ namespace IxnoDor
 									hasUnrecognisedScenario = true; 
 									try
 									{
-										check1="INSERT INTO tblComponents (KitID, ProductID, Quantity, Notes, Location) VALUES (" + kitID +            ", 0, 1, '(Wall length: " + (wallLength/1000).ToString().Replace(",",".") + "m)', " +            s.skirtID.ToString() +            ")";
-										wsIxnodor.ExecuteNonQuery(ReverseString(check1));
+										insertSql="INSERT INTO tblComponents (KitID, ProductID, Quantity, Notes, Location) VALUES (" + kitID +            ", 0, 1, '(Wall length: " + (wallLength/1000).ToString().Replace(",",".") + "m)', " +            s.skirtID.ToString() +            ")";
+										wsIxnodor.ExecuteNonQuery(ReverseString(insertSql));
 									}
 									catch (Exception ex)
 									{
@@ -3190,9 +3190,9 @@ namespace IxnoDor
 								{
 									if (x < nSktNeeded)   // a joint between this length and the next
 									{
-										string checkz = "";
-										if (s.isActive) checkz="PreviousSkirt = 'Active' AND ThisSkirt = 'Active' AND JoinAngle = 180 "; else checkz="PreviousSkirt = 'Inactive' AND ThisSkirt = 'Inactive' AND JoinAngle = 180 "; 
-										myRes = wsIxnodor.vwBOM(checkz); 
+										string jointCheck = "";
+										if (s.isActive) jointCheck="PreviousSkirt = 'Active' AND ThisSkirt = 'Active' AND JoinAngle = 180 "; else jointCheck="PreviousSkirt = 'Inactive' AND ThisSkirt = 'Inactive' AND JoinAngle = 180 "; 
+										myRes = wsIxnodor.vwBOM(jointCheck); 
 
 										if (myRes.Tables[0].Rows.Count > 0) 
 										{ 
@@ -3219,15 +3219,15 @@ namespace IxnoDor
 													} 
 													else if (partNo == "VFK")
 													{
-														o = o + "test3 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + currentProfileCode + currentFinishCode + "'\n";
+														unmatchedCodes = unmatchedCodes + "test3 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + currentProfileCode + currentFinishCode + "'\n";
 													}
 													else if(currentProfileCode == "LT")
 													{
-														o = o + "test3 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + "U" + currentProfileCode + currentFinishCode + "'\n"; 
+														unmatchedCodes = unmatchedCodes + "test3 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + "U" + currentProfileCode + currentFinishCode + "'\n"; 
 													}
 													else
 													{
-														o = o + "test3 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + currentProfileCode + currentFinishCode + "'\n"; 
+														unmatchedCodes = unmatchedCodes + "test3 - '" + partNo + "' or '" + partNo + currentFinishCode + "' or '" + partNo + currentProfileCode + currentFinishCode + "'\n"; 
 													}
 												} 
 											} 
@@ -3243,8 +3243,8 @@ namespace IxnoDor
 						}
 						else
 						{
-							if (currentProfileCode == "LT") o = o + "test2 - 'MU" + currentProfileCode + currentFinishCode + "'\n"; 
-							else o = o + "test2 - 'M" + currentProfileCode + currentFinishCode + "'\n"; 
+							if (currentProfileCode == "LT") unmatchedCodes = unmatchedCodes + "test2 - 'MU" + currentProfileCode + currentFinishCode + "'\n"; 
+							else unmatchedCodes = unmatchedCodes + "test2 - 'M" + currentProfileCode + currentFinishCode + "'\n"; 
 						} 
 					}
 				} 

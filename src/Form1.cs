@@ -1455,7 +1455,7 @@ namespace IxnoDor
 
 			roomIsClockwise = walls[0].areaContains(testPoint, floor);
 
-			toolBar1.Buttons[6].Enabled = roomIsClockwise;
+			tbarRoom.Enabled = roomIsClockwise;
 			if (!roomIsClockwise) 
 				MessageBox.Show(rm.GetString("Sorry, please draw your room in a clockwise direction",culture), "IxnoDor!");
 		}

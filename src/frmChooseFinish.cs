@@ -122,7 +122,6 @@ namespace IxnoDor {
 				}
 				else {
 					strCurrencySymbol = "£";
-					
 				}
 				
 				cboFinish.Items.Add(strKitFinishName + " " + strCurrencySymbol + currencyPrice.ToString("0.00") + " /m");
